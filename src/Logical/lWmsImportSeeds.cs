@@ -4,10 +4,7 @@ using System.Data;
 using System.Transactions;
 
 using ZalviRo.Data.BaseObject;
-using ZalviRo.Interface;
 using ZalviRo.wms.Data;
-using Model.Enum;
-using Model.temp;
 using ZalviRo.wms.Data.Model;
 using System.Linq;
 using ZalviRo.Utils;

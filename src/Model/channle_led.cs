@@ -1,10 +1,6 @@
 using System;
-using com.isa.wms;
 using System.ServiceModel;
 using System.ServiceModel.Description;
-using com.isa.BizService;
-using com.isa.wms.Dal;
-using com.isa.wms.Utils;
 using System.Runtime.Serialization.Json;
 
 namespace Model

@@ -1,7 +1,6 @@
 using System;
 using Model;
 using System.Security.Cryptography;
-using DAL;
 using System.Data;
 using System.Collections.Generic;
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using ZalviRo.wms.Data.Model;
 using DevExpress.XtraBars;
-using ZalviRo.wms.win.master;
 using ZalviRo.Utils;
 using ZalviRo.wms.Logical;
 using ZalviRo.wms.win.utils.print;

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZalviRo.wms.Data.Model;
 using ZalviRo.wms.Logical;
-using Frame.Utils;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid;
@@ -18,12 +17,9 @@ using ZalviRo.wms.win;
 using DevExpress.XtraBars;
 using Excel = Microsoft.Office.Interop.Excel;
 using ZalviRo.Utils;
-using ZalviRo.Utils.DataBase;
 using System.Data.SqlClient;
-using ZalviRo.Utils.Log;
 using System.Media;
 using DevExpress.XtraEditors.ViewInfo;
-using ZalviRo.ClientProxy;
 
 namespace ZalviRo.wms.win
 {

@@ -8,9 +8,7 @@ using ZalviRo.wms.Data.Model;
 
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using ZalviRo.Utils;
-using ZalviRo.Utils.Win;
 using ZalviRo.Controls;
-using ZalviRo.wms.Facades;
 using ZalviRo.wms.Data;
 using System.IO.Ports;
 

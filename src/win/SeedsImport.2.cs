@@ -15,7 +15,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraBars.Docking2010;
-using ZalviRo.wms.SI;
 
 namespace ZalviRo.wms.win
 {

@@ -5,7 +5,6 @@ using ZalviRo.Utils;
 using ZalviRo.wms.Data;
 using ZalviRo.wms.Data.Model;
 using ZalviRo.wms.Logical;
-using ZalviRo.wms.SqlDal.MsSql;
 using DevExpress.Data;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
@@ -14,7 +13,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraSplashScreen;
-using ZalviRo.wms.win.setup;
 
 using log4net;
 using System;

@@ -513,7 +513,7 @@ namespace ZalviRo.wms.win
                     rtn = "总数: " + i.ToString() + " [" + labels[0].name +"]";
                     // The port status is read right after lightUp returns. A desk missing from the
                     // map counts as a failure, the same as a false flag.
-                    if (pickConstants.WAVE_CURRENT_LIGHTS_PORT_STATUS.ContainsKey(deskId) && pickConstants.WAVE_CURRENT_LIGHTS_PORT_STATUS[deskId] == true)
+                    if (WmsConstants.WAVE_CURRENT_LIGHTS_PORT_STATUS.ContainsKey(deskId) && WmsConstants.WAVE_CURRENT_LIGHTS_PORT_STATUS[deskId] == true)
                     {
                         rtn = "亮灯成功 " + rtn;
                     }
@@ -547,6 +547,7 @@ namespace ZalviRo.wms.win
             foreach (var item in seeds)
             {
                 WmsOutSeeds seed = item.getDbObject();
+                seed.Add();
             }
             return "服务完成";
         }

@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using com.isa.labelsearch.model;
-using com.isa.wms;
-using com.isa.wms.Utils;
 namespace ZalviRo.wms.win
 {
     /*

@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
-using com.isa.wms;
 using System.ServiceModel;
 using System.ServiceModel.Description;
-using com.isa.BizService;
-using com.isa.wms.Dal;
-using com.isa.wms.Utils;
 using System.Runtime.Serialization.Json;
 
 namespace ZalviRo.wms.win

@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using Utils;
 namespace ZalviRo.wms.Data.Model
 {
     /// <summary>

@@ -5,8 +5,6 @@ using System.ServiceModel;
 using System.Data.SqlClient;
 using ZalviRo.Utils;
 #region Common
-using ZalviRo.WMS.Model;
-using ZalviRo.WMS;
 #endregion
 
 namespace ZalviRo.wms.Data.Model
@@ -140,8 +138,8 @@ namespace ZalviRo.wms.Data.Model
                 case 800:
                      this._strSql = "SELECT * FROM t_wmsImportSeeds_tmp WHERE deskId = @deskId and barcode=@barcode";
                     sqlCmd.CommandText = _strSql;
-                    sqlCmd.Parameters.AddWithValue("@deskId", _modelObj.CmdParameters[0]);
-                    sqlCmd.Parameters.AddWithValue("@barcode", _modelObj.CmdParameters[1]);
+                    sqlCmd.Parameters.AddWithValue("@deskId", _modelObj.CmdParameters[1]);
+                    sqlCmd.Parameters.AddWithValue("@barcode", _modelObj.CmdParameters[0]);
                     break;
                 case 900: // 第一次查询skun没按的订单列表
                     this._strSql = "SELECT  dbo.t_wmsDeskCustomer.portNo, dbo.t_wmsImportSeeds_tmp.* ";

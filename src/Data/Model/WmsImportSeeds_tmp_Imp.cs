@@ -4,8 +4,6 @@ using System.ServiceModel;
 using System.Data.SqlClient;
 
 #region Common
-using ZalviRo.WMS.Model;
-using ZalviRo.WMS;
 #endregion
 
 namespace ZalviRo.wms.Data.Model

@@ -5,8 +5,6 @@ using System.ServiceModel;
 using System.Data.SqlClient;
 using ZalviRo.Utils;
 #region Common
-using ZalviRo.WMS.Model;
-using ZalviRo.WMS;
 #endregion
 
 namespace ZalviRo.wms.Data.Model

@@ -1,45 +1,16 @@
-using Model.temp;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using ZalviRo.Data.BaseObject;
-using ZalviRo.Interface;
-using ZalviRo.wms.Data;
 using System.Transactions;
 using ZalviRo.wms.win;
 using ZalviRo.Utils;
 
 namespace ZalviRo.wms.Data.Model
 {
-    [Serializable()]
-    public class WmsOutSeeds : WmsOutSeeds_base
+
+    public partial class WmsOutSeeds : WmsOutSeeds_base
     {
-        #region "通用"
-        public WmsOutSeeds()
-        {
-        }
-
-        public WmsOutSeeds(int id)
-            : base(id)
-        {
-        }
-
-        public WmsOutSeeds(DataRow dr)
-            : base(dr)
-        {
-        }
-
-        protected override void getImp()
-        {
-            model_imp = new WmsOutSeeds_Imp();
-        }
-
-        public DataSet QueryByName(string name)
-        {
-            cmdParameters[0] = name;
-            return CustQuery(100);
-        }
-        #endregion
 
         public DataTable getSeedItemsDt(int deskId, string seedsNo, string barcode)
         {

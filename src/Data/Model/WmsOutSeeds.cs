@@ -10,7 +10,7 @@ namespace ZalviRo.wms.Data.Model
     /// 生成时间：2018/12/4 16:08:01.
     /// </summary>
     [Serializable]
-    public class WmsOutSeeds : WmsOutSeeds_base
+    public partial class WmsOutSeeds : WmsOutSeeds_base
     {
         public WmsOutSeeds()
         {

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using ZalviRo.Data.BaseObject;
-using ZalviRo.Interface;
 using ZalviRo.wms.Data;
 
 namespace ZalviRo.wms.Data.Model

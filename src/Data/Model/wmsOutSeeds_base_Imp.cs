@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using ZalviRo.Utils;
 
 using ZalviRo.Data.BaseObject;
-using ZalviRo.Data.ORM;
 
 namespace ZalviRo.wms.Data.Model
 {

@@ -1,10 +1,10 @@
 namespace ZalviRo.Utils
 {
     /// <summary>
-    /// Value type: assigning or passing a Structs copies every field, so changes made to a copy
+    /// Value type: assigning or passing a LocStructs copies every field, so changes made to a copy
     /// never reach the original.
     /// </summary>
-    public struct Structs
+    public struct LocStructs
     {
         public int warehouse;
         /// <summary>
