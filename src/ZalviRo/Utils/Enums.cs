@@ -24,4 +24,11 @@ namespace ZalviRo.Utils
     {
         分播未完成
     }
+
+    /// <summary>The printers a print job can go to: the label printer and the A4 printer.</summary>
+    public enum PrinterType
+    {
+        code,
+        a4
+    }
 }

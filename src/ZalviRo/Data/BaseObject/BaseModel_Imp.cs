@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Transactions;
 using ZalviRo.Utils;
 
 namespace ZalviRo.Data.BaseObject
@@ -115,7 +117,7 @@ namespace ZalviRo.Data.BaseObject
             _rownumStart = obj.rownumStart;
             _rownumEnd = obj.rownumEnd;
             _strSql = "";
-            SqlConnection conn = obj.conn ?? new SqlConnection(connectionString);
+            SqlConnection conn = obj.conn ?? transactionConnection() ?? new SqlConnection(connectionString);
             SqlCommand cmd = new SqlCommand("", conn);
             CmdPrepare(cmd);
             if (conn.State != ConnectionState.Open)
@@ -125,8 +127,37 @@ namespace ZalviRo.Data.BaseObject
 
         private void Close(BaseModel obj, SqlCommand cmd)
         {
-            if (obj.conn == null)
+            if (obj.conn == null && Transaction.Current == null)
                 cmd.Connection.Close();
+        }
+
+        private static readonly Dictionary<Transaction, SqlConnection> transactionConnections = new Dictionary<Transaction, SqlConnection>();
+
+        /// <summary>
+        /// Inside a TransactionScope every command runs on one connection, which stays open until
+        /// the transaction completes (Mono's client cannot complete it once the connection closed).
+        /// </summary>
+        private SqlConnection transactionConnection()
+        {
+            Transaction tx = Transaction.Current;
+            if (tx == null)
+                return null;
+            lock (transactionConnections)
+            {
+                SqlConnection conn;
+                if (!transactionConnections.TryGetValue(tx, out conn))
+                {
+                    conn = new SqlConnection(connectionString);
+                    transactionConnections[tx] = conn;
+                    tx.TransactionCompleted += (s, e) =>
+                    {
+                        lock (transactionConnections)
+                            transactionConnections.Remove(tx);
+                        conn.Close();
+                    };
+                }
+                return conn;
+            }
         }
 
         private string connectionString
