@@ -4,7 +4,7 @@ using System.Configuration;
 using System.Data;
 using System.Linq;
 using System.ServiceModel;
-using System.Threading;
+using System.Windows.Forms;
 using elelab;
 using ZalviRo.Utils;
 using ZalviRo.wms.win;
@@ -13,8 +13,8 @@ namespace ZalviRo.wms
 {
     /// <summary>
     /// The start: reads App.config, opens the label ports, hosts the light service that the
-    /// handhelds call with its delegates joined to the label controllers, and runs until it is
-    /// stopped; then closes the ports.
+    /// handhelds call with its delegates joined to the label controllers, and shows the screens;
+    /// when the last screen is closed it closes the service and the ports.
     /// </summary>
     public static class Program
     {
@@ -29,9 +29,24 @@ namespace ZalviRo.wms
             JoinLabels(service);
             ServiceHost host = HostService(service, address);
             Console.WriteLine("light service at " + address);
-            Thread.Sleep(Timeout.Infinite);
+            WmsConstants.PRINTER_NAME_CODE = ConfigurationManager.AppSettings["printerNameCode"] ?? WmsConstants.PRINTER_NAME_CODE;
+            WmsConstants.PRINTER_NAME_A4 = ConfigurationManager.AppSettings["printerNameA4"] ?? WmsConstants.PRINTER_NAME_A4;
+            Application.Run(ShowScreens(new LocationmgrForm()));
             host.Close();
             unart_manage.exit_com_sys();
+        }
+
+        /// <summary>Shows each screen as its own window; the context ends when the last is closed.</summary>
+        public static ApplicationContext ShowScreens(params Form[] screens)
+        {
+            ApplicationContext context = new ApplicationContext();
+            int open = screens.Length;
+            foreach (Form screen in screens)
+            {
+                screen.FormClosed += (s, e) => { if (--open == 0) context.ExitThread(); };
+                screen.Show();
+            }
+            return context;
         }
 
         /// <summary>Serves the one ServiceLight instance over SOAP (BasicHttpBinding) at address.</summary>

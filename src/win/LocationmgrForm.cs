@@ -9,6 +9,7 @@ using ZalviRo.wms.Data.Model;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using ZalviRo.Utils;
 using ZalviRo.Controls;
+using ZalviRo.wms.win.utils.print;
 using ZalviRo.wms.Data;
 using System.IO.Ports;
 
@@ -177,12 +178,12 @@ namespace ZalviRo.wms.win
             gridView1.Columns.Add(idCol);
 
             DevExpress.XtraGrid.Columns.GridColumn colLocationCol = new DevExpress.XtraGrid.Columns.GridColumn()
-            {Caption="货位编码",Visible=true,FieldName=fieldName,MinWidth=100 };
+            {Caption="货位",Visible=true,FieldName=fieldName,MinWidth=100 };
           
             DevExpress.XtraGrid.Columns.GridColumn lbIdCol = new DevExpress.XtraGrid.Columns.GridColumn()
-            {Caption="电子标签",Visible=true,FieldName=WmsLocation_base.fields.elabId.ToString() };
+            {Caption="标签ID",Visible=true,FieldName=WmsLocation_base.fields.elabId.ToString() };
             DevExpress.XtraGrid.Columns.GridColumn lbPos = new DevExpress.XtraGrid.Columns.GridColumn()
-            {Caption="货位坐标（层列）",Visible=true,FieldName=WmsLocation_base.fields.elabAddress.ToString()};
+            {Caption="坐标",Visible=true,FieldName=WmsLocation_base.fields.elabAddress.ToString()};
 
             DevExpress.XtraGrid.Columns.GridColumn portCol = new DevExpress.XtraGrid.Columns.GridColumn() { Caption = "端口", Visible = true, FieldName = WmsLocation_base.fields.port.ToString(),MinWidth=20 };
 
@@ -616,7 +617,21 @@ namespace ZalviRo.wms.win
             printLocations(dt);
         }
         void printLocations(DataTable dt)
-        { 
+        {
+            // With no queried rows there is nothing to print; the count in the confirmation equals
+            // the number of labels sent.
+            if (dt == null || dt.Rows.Count == 0)
+            {
+                showErrorMsg("请先查询需要打印的数据，然后才能打印。");
+                return;
+            }
+            MessageBoxButtons buttons = MessageBoxButtons.OKCancel;
+            System.Windows.Forms.DialogResult dr = MessageBox.Show(string.Format("确定要打印 {0}个标签吗?",dt.Rows.Count), "删除记录", buttons);
+            if (dr == System.Windows.Forms.DialogResult.OK)
+            {
+                string title = "wmsLocationCode.rdlc";
+                BillPrint.Run(dt, title, PrinterType.code, null);
+            }
         }
 
         private void bbPrint_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
