@@ -15,7 +15,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
 using ZalviRo.wms.win;
 using DevExpress.XtraBars;
-using Excel = Microsoft.Office.Interop.Excel;
 using ZalviRo.Utils;
 using System.Data.SqlClient;
 using System.Media;

@@ -50,6 +50,18 @@ namespace DevExpress.XtraGrid
 
         public List<BaseView> ViewCollection { get; private set; }
         public IDXMenuManager MenuManager { get; set; }
+
+        /// <summary>True while the window is made, when the grid rebinds its rows and briefly has no current row.</summary>
+        internal bool CreatingHandle { get; private set; }
+
+        protected override void CreateHandle()
+        {
+            CreatingHandle = true;
+            try { base.CreateHandle(); }
+            finally { CreatingHandle = false; }
+            GridView view = mainView as GridView;
+            if (view != null) view.CheckFocusedRow();
+        }
     }
 }
 
@@ -422,9 +434,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             RaiseDataSourceChanged();
         }
 
-        void CheckFocusedRow()
+        internal void CheckFocusedRow()
         {
-            if (syncing) return;
+            if (syncing || grid.CreatingHandle) return;
             int handle = FocusedRowHandle;
             object row = handle >= 0 ? grid.Rows[handle].DataBoundItem : null;
             if (handle == lastHandle && row == lastRow) return;
