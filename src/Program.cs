@@ -31,7 +31,7 @@ namespace ZalviRo.wms
             Console.WriteLine("light service at " + address);
             WmsConstants.PRINTER_NAME_CODE = ConfigurationManager.AppSettings["printerNameCode"] ?? WmsConstants.PRINTER_NAME_CODE;
             WmsConstants.PRINTER_NAME_A4 = ConfigurationManager.AppSettings["printerNameA4"] ?? WmsConstants.PRINTER_NAME_A4;
-            Application.Run(ShowScreens(new LocationmgrForm(), new DeskCustomer()));
+            Application.Run(ShowScreens(new LocationmgrForm(), new DeskCustomer(), new SeedsImport()));
             host.Close();
             unart_manage.exit_com_sys();
         }

@@ -595,7 +595,7 @@ namespace ZalviRo.wms.win
             }
             // An unchanged quantity returns false with no message, so saving the same figure does
             // nothing. Both fields must parse as Int16, and the actual count must not be negative.
-            return count >= 0 && count != oldCnt;
+            return count >= 0 && count != wis.countOut;
         }
         private Boolean validCountSeeds()
         {
@@ -733,14 +733,17 @@ namespace ZalviRo.wms.win
         {
 
             showWaitForm();
-            // Raising the page size to NMax makes the grid hold every matching row, so the export
-            // is not cut to the current page. The old size is restored and the query rerun so the
-            // screen returns to normal paging.
+            // Raising the page size to NMax and going to page 1 makes the grid hold every matching
+            // row, so the export is not cut to the current page. The old size and page are restored
+            // and the query rerun so the screen returns to normal paging.
             int oldPageSize = this.pager1.PageSize;
+            int oldPage = pager1.PageCurrent;
             pager1.PageSize = pager1.NMax;
+            pager1.PageCurrent = 1;
             query();
             exportExcel("分播任务明细-" + comStatus.Text, gridView1);
             pager1.PageSize = oldPageSize;
+            pager1.PageCurrent = oldPage;
             query();
             closeWaitForm();
         }

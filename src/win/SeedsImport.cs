@@ -23,7 +23,6 @@ using System.Drawing;
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.Configuration;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace ZalviRo.wms.win
 {
