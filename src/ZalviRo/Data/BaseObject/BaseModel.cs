@@ -56,8 +56,7 @@ namespace ZalviRo.Data.BaseObject
 
         public void getModel()
         {
-            DataSet ds = imp.Run(this, enumDBOpType.GetModel, 0);
-            getModel(ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0 ? ds.Tables[0].Rows[0] : null);
+            getModel(firstRow(imp.Run(this, enumDBOpType.GetModel, 0)));
         }
 
         public void getModel(DataRow dr)
@@ -68,17 +67,21 @@ namespace ZalviRo.Data.BaseObject
         /// <summary>Runs custom query custOp and loads the first row it returns.</summary>
         public void getModel(int custOp)
         {
-            DataSet ds = CustQuery(custOp);
-            getModel(ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0 ? ds.Tables[0].Rows[0] : null);
+            getModel(firstRow(CustQuery(custOp)));
+        }
+
+        private static DataRow firstRow(DataSet ds)
+        {
+            return ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0 ? ds.Tables[0].Rows[0] : null;
         }
 
         /// <summary>Inserts the row and sets ID to the new row's key; returns the rows affected.</summary>
         public int Add()
         {
             int rows = imp.Execute(this, enumDBOpType.Add, 0);
-            DataSet ds = imp.Run(this, enumDBOpType.GetMaxId, 0);
-            if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0 && !(ds.Tables[0].Rows[0][0] is DBNull))
-                _id = Convert.ToInt32(ds.Tables[0].Rows[0][0]);
+            DataRow maxId = firstRow(imp.Run(this, enumDBOpType.GetMaxId, 0));
+            if (maxId != null && !(maxId[0] is DBNull))
+                _id = Convert.ToInt32(maxId[0]);
             return rows;
         }
 

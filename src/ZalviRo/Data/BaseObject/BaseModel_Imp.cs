@@ -88,8 +88,14 @@ namespace ZalviRo.Data.BaseObject
             DataSet ds = new DataSet();
             using (SqlCommand cmd = Prepare(obj, opFlag, custOpFlag))
             {
-                new SqlDataAdapter(cmd).Fill(ds);
-                Close(obj, cmd);
+                try
+                {
+                    new SqlDataAdapter(cmd).Fill(ds);
+                }
+                finally
+                {
+                    Close(obj, cmd);
+                }
             }
             return ds;
         }
