@@ -4,6 +4,7 @@ using System.Configuration;
 using System.Data;
 using System.Linq;
 using System.ServiceModel;
+using System.Transactions;
 using System.Windows.Forms;
 using elelab;
 using ZalviRo.Utils;
@@ -55,6 +56,8 @@ namespace ZalviRo.wms
             ServiceHost host = new ServiceHost(service, new Uri(address));
             host.AddServiceEndpoint(typeof(IServiceLight), new BasicHttpBinding(), "");
             host.Open();
+            // Mono's ServiceHost.Open leaves a transaction as Transaction.Current on this thread: the screens' writes must not run in it
+            Transaction.Current = null;
             return host;
         }
 
@@ -70,13 +73,15 @@ namespace ZalviRo.wms
         }
 
         /// <summary>
-        /// Sends each port's labels to its controller, with the desk as the order number, remembers
-        /// which sorting line each label stands for, and records for the desk whether all went through.
+        /// Sends each port's labels to its controller (a label without a port to portNo), with the desk
+        /// as the order number, remembers which sorting line each label stands for, and records for
+        /// the desk whether all went through. An empty list sends nothing.
         /// </summary>
-        private static void lightUp(List<ELabel> labels, int userOrPort)
+        private static void lightUp(List<ELabel> labels, int portNo)
         {
+            if (labels.Count == 0) return;
             bool ok = true;
-            foreach (IGrouping<int, ELabel> port in labels.GroupBy(l => l.port))
+            foreach (IGrouping<int, ELabel> port in labels.GroupBy(l => l.port == 0 ? portNo : l.port))
             {
                 DataTable dt = new DataTable();
                 dt.Columns.Add("ele_lab_id");
@@ -85,7 +90,7 @@ namespace ZalviRo.wms
                 dt.Columns.Add("color");
                 foreach (ELabel l in port)
                 {
-                    pick.remember(l.port, l.labelId, l.address, l.seedsId, l.userId);
+                    pick.remember(port.Key, l.labelId, l.address, l.seedsId, l.userId);
                     dt.Rows.Add(l.labelId, l.address, l.count, l.color);
                 }
                 ELabel first = port.First();

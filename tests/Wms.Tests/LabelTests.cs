@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.ServiceModel;
 using System.Threading;
 using elelab;
 using Xunit;
 using ZalviRo.wms;
+using ZalviRo.wms.Data.Model;
 using ZalviRo.wms.Logical;
 using ZalviRo.wms.win;
 
@@ -55,6 +58,44 @@ namespace Wms.Tests
             Assert.Equal(3, Convert.ToInt32(Db.Scalar("select state from t_wmsImportSeeds_tmp where custName = 'shopB'")));
             Assert.Equal(2, Convert.ToInt32(Db.Scalar("select state from t_wmsImportSeeds_tmp where custName = 'shopA'")));
             Assert.Equal("完成分播", Db.Scalar("select statedesc from v_seeds where custName = 'shopB'"));
+        }
+
+        [Fact]
+        public void DeskSeedLightsEachDeskLabelOnTheGivenPortAndAnEmptyListLightsNothing()
+        {
+            Assert.Equal("已发送亮灯请求", (string)service.lightDeskSeed("S1", "B1", 3, false).Data);
+            Assert.Contains("label 2 0 10 ", shown(3));
+
+            Assert.Equal("succeed", service.lightLabels(new List<ELabel>()));
+        }
+
+        [Fact]
+        public void WritesOnTheThreadThatOpenedTheServiceAreCommittedAndServiceWritesAnswerAtOnce()
+        {
+            string address = "http://127.0.0.1:" + TestPorts.Free() + "/ServiceLight";
+            ServiceHost host = null;
+            var main = new Thread(() =>
+            {
+                host = Program.HostService(service, address);
+                new Wmslocation { locationId = "09090909", port = 1 }.Add();
+            });
+            main.Start();
+            main.Join();
+            try
+            {
+                Assert.Equal(1, Convert.ToInt32(Db.Scalar("select count(*) from t_wmsLocation where locationId = '09090909'")));
+                var factory = new ChannelFactory<IServiceLight>(new BasicHttpBinding(), address);
+                DateTime start = DateTime.Now;
+                Assert.StartsWith("亮灯成功", (string)factory.CreateChannel().lightSeed(2, "S1", "B1", 8, false).Data);
+                Assert.True(DateTime.Now - start < TimeSpan.FromSeconds(10));
+                Assert.Equal(2, Convert.ToInt32(Db.Scalar("select count(*) from t_wmsImportSeeds_tmp where state = 2")));
+                factory.Abort();
+            }
+            finally
+            {
+                host.Close();
+                Db.Clear("t_wmsLocation");
+            }
         }
 
         [Fact]
