@@ -41,8 +41,9 @@ namespace ZalviRo.Controls.pager
             FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
             foreach (Button button in new[] { btnFirst, btnPrevious, btnNext, btnLast })
             {
-                // The form limits the pager to 20 pixels; a smaller font keeps the captions inside the buttons.
-                button.Font = new Font(Font.FontFamily, 8f);
+                // The form limits the pager to 20 pixels; a 6 pt font keeps the captions inside the
+                // buttons (under Mono a caption taller than its button is not drawn at all).
+                button.Font = new Font(Font.FontFamily, 6f);
                 button.Size = new Size(60, 20);
                 button.Margin = new Padding(0, 0, 2, 0);
                 panel.Controls.Add(button);

@@ -67,6 +67,13 @@ namespace DevExpress.XtraEditors
             get { return Value; }
             set { Value = value; }
         }
+
+        /// <summary>The shown date, also before the control is shown.</summary>
+        public override string Text
+        {
+            get { return Value.ToString(CustomFormat); }
+            set { base.Text = value; }
+        }
     }
 
     public class CheckEdit : CheckBox { }

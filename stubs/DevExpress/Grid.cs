@@ -392,7 +392,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal void SyncColumns()
         {
             if (grid == null) return;
-            int focused = FocusedRowHandle;
+            // with no columns the grid has no current cell: the row focused before they went is kept
+            int focused = grid.ColumnCount > 0 ? FocusedRowHandle : lastHandle;
             syncing = true;
             try
             {
@@ -438,6 +439,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (syncing || grid.CreatingHandle) return;
             int handle = FocusedRowHandle;
+            // a grid with rows always has a focused row: no current cell while it is sorted, or while
+            // it has no columns (and so no rows) as they are rebuilt, is no change
+            if (handle < 0 && (grid.Rows.Count > 0 || grid.ColumnCount == 0)) return;
             object row = handle >= 0 ? grid.Rows[handle].DataBoundItem : null;
             if (handle == lastHandle && row == lastRow) return;
             int previous = lastHandle;

@@ -87,6 +87,18 @@ namespace Wms.Tests
         }
 
         [Fact]
+        public void AfterEachQueryTheFocusedRowFillsTheDetailFields()
+        {
+            Func<string> detail = () => Ui.Run(() => field<TextEdit>("txtCustName").Text + " " + field<TextEdit>("txtDeska").Text);
+            click("btnQuery");
+            Assert.Equal("north shop 1", detail());
+
+            type("txtCustNameQ", "east");
+            click("btnQuery");
+            Assert.Equal("east mall 2", detail());
+        }
+
+        [Fact]
         public void FocusingARowFillsTheDetailFields()
         {
             focus(3);

@@ -43,15 +43,11 @@ namespace Wms.Tests
             File.Delete(file);
         }
 
-        /// <summary>
-        /// Opens the screen and its count fixes, and queries: under Mono a DateEdit has no text until
-        /// it is shown, so the constructor's own query has no date range.
-        /// </summary>
+        /// <summary>Opens the screen and its count fixes.</summary>
         private void open()
         {
             screen = Ui.Run(() => { var s = new SeedsImport(); s.Show(); return s; });
             Ui.Run(() => field<LayoutControlGroup>("lcgSetup").Expanded = true);
-            click("btnQuery");
         }
 
         private T field<T>(string name) { return Ui.Field<T>(screen, name); }
@@ -101,6 +97,18 @@ namespace Wms.Tests
             Assert.Equal("S1 690001 shopA 初始导入,S1 690001 shopB 初始导入", shown());
             DataTable lines = Db.Table("select [count], countOut, elabAddress, unit, spec from t_wmsImportSeeds order by id");
             Assert.Equal("4 4 1 box 1x6|5 5 1 box 1x6", string.Join("|", lines.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray))));
+        }
+
+        [Fact]
+        public void TheFirstListHoldsOnlyLinesInsideTheDateBoxes()
+        {
+            Db.ImportLine("S1", "B1", "shopA", 4);
+            Db.ImportLine("S3", "B3", "shopC", 1);
+            Db.Scalar("update t_wmsImportSeeds set createtime = '2020-01-05 08:00:00' where seedsNo = 'S3'");
+
+            screen = Ui.Run(() => new SeedsImport());
+
+            Assert.Equal("S1 B1 shopA 初始导入", shown());
         }
 
         [Fact]
