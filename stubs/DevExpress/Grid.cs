@@ -50,18 +50,6 @@ namespace DevExpress.XtraGrid
 
         public List<BaseView> ViewCollection { get; private set; }
         public IDXMenuManager MenuManager { get; set; }
-
-        /// <summary>True while the window is made, when the grid rebinds its rows and briefly has no current row.</summary>
-        internal bool CreatingHandle { get; private set; }
-
-        protected override void CreateHandle()
-        {
-            CreatingHandle = true;
-            try { base.CreateHandle(); }
-            finally { CreatingHandle = false; }
-            GridView view = mainView as GridView;
-            if (view != null) view.CheckFocusedRow();
-        }
     }
 }
 
@@ -435,12 +423,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             RaiseDataSourceChanged();
         }
 
-        internal void CheckFocusedRow()
+        void CheckFocusedRow()
         {
-            if (syncing || grid.CreatingHandle) return;
+            if (syncing) return;
             int handle = FocusedRowHandle;
-            // a grid with rows always has a focused row: no current cell while it is sorted, or while
-            // it has no columns (and so no rows) as they are rebuilt, is no change
+            // a grid with rows always has a focused row: no current cell while its window is made or it
+            // is sorted, or while it has no columns (and so no rows) as they are rebuilt, is no change
             if (handle < 0 && (grid.Rows.Count > 0 || grid.ColumnCount == 0)) return;
             object row = handle >= 0 ? grid.Rows[handle].DataBoundItem : null;
             if (handle == lastHandle && row == lastRow) return;
