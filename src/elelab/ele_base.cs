@@ -57,8 +57,7 @@ namespace elelab
         //拣货机终端初始化
         public void init(int com, bool write)
         {
-            init_port.init_wms_sys(com);
-            port_state = true;
+            port_state = init_port.init_wms_sys(com);
             init_port.check_state = write;
             //绑定处理接受数据的函数
             init_port.on_dis_event += new dnwms.receive_dis_data(receive_dis_data);
@@ -163,8 +162,11 @@ namespace elelab
             {
                 return false;
             }
-            while (!unart_manage.com_manage[(int)port].send_state_finish) ;
-            unart_manage.com_manage[(int)port].send_state_finish = false;
+            lock (unart_manage.com_manage[(int)port])
+            {
+                while (!unart_manage.com_manage[(int)port].send_state_finish) ;
+                unart_manage.com_manage[(int)port].send_state_finish = false;
+            }
             // Clear the acknowledgement state before writing, so wait_ack only sees the result of
             // this write and not a stale one.
             unart_manage.com_manage[(int)port].usart_send_state = false;

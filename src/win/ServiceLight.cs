@@ -251,9 +251,7 @@ namespace ZalviRo.wms.win
             obj.elabId = dbObj.elabId;
             obj.port = dbObj.port;
             obj.itemName = dbObj.itemName;
-            // Convert.ToInt16 throws OverflowException when the stored count lies outside -32768
-            // to 32767, although the target field is an int.
-            obj.count = Convert.ToInt16(dbObj.count);
+            obj.count = Convert.ToInt32(dbObj.count);
             obj.unit = dbObj.unit;
             obj.color = dbObj.color;
             return obj;

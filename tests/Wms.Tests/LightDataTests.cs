@@ -63,6 +63,9 @@ namespace Wms.Tests
             Assert.Equal("成功开始新播种", service.startSeeds(2, "W1"));
             Assert.Equal(0, Convert.ToInt32(Db.Scalar("select count(*) from t_wmsOutSeeds")));
             Assert.Equal(2, Convert.ToInt32(Db.Scalar("select count(*) from t_wmsOutSeeds_tmp where seedsNo = 'W1'")));
+
+            new WmsOutSeeds().lightSeeds("W1", ZalviRo.Utils.enumSeedsState.已亮灯);
+            Assert.Equal(2, Convert.ToInt32(Db.Scalar("select count(*) from t_wmsOutSeeds_tmp where seedsNo = 'W1' and state = 2")));
         }
     }
 }

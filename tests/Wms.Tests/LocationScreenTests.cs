@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
 using Xunit;
 using ZalviRo.Controls.pager;
 using ZalviRo.Utils;
@@ -140,12 +142,27 @@ namespace Wms.Tests
             Ui.FilePath = Path.Combine(Path.GetTempPath(), "locations-" + Guid.NewGuid().ToString("N") + ".xlsx");
             Ui.Run(() => field<BarButtonItem>("bbiExport").PerformClick());
             Db.Scalar("update t_wmsLocation set elabId = 0");
+            // a blank label on a stored location keeps its label; a new location may have no port
+            IWorkbook book;
+            using (var stream = File.OpenRead(Ui.FilePath)) book = new XSSFWorkbook(stream);
+            ISheet sheet = book.GetSheetAt(0);
+            Func<string, int> column = name => sheet.GetRow(0).Cells.First(c => c.StringCellValue == name).ColumnIndex;
+            sheet.GetRow(1).GetCell(column("标签ID")).SetCellValue("");
+            IRow added = sheet.CreateRow(sheet.LastRowNum + 1);
+            added.CreateCell(column("货位")).SetCellValue("NEW-1");
+            added.CreateCell(column("标签ID")).SetCellValue("99");
+            added.CreateCell(column("坐标")).SetCellValue("1");
+            using (var stream = File.Create(Ui.FilePath)) book.Write(stream);
+            // the port-1 locations are not on the page that is shown when importing
+            Ui.Run(() => field<ComboBoxEdit>("comPortQuery").SelectedIndex = 2);
+            query();
 
             Ui.Run(() => field<BarButtonItem>("bbiImport").PerformClick());
             File.Delete(Ui.FilePath);
 
-            Assert.Equal(7, Convert.ToInt32(Db.Scalar("select count(*) from t_wmsLocation")));
-            Assert.Equal(0, Convert.ToInt32(Db.Scalar("select count(*) from t_wmsLocation where elabId = 0")));
+            Assert.Equal(8, Convert.ToInt32(Db.Scalar("select count(*) from t_wmsLocation")));
+            Assert.Equal(1, Convert.ToInt32(Db.Scalar("select count(*) from t_wmsLocation where elabId = 0")));
+            Assert.Equal("99 0", string.Join(" ", Db.Table("select elabId, port from t_wmsLocation where locationId = 'NEW-1'").Rows[0].ItemArray));
         }
     }
 }

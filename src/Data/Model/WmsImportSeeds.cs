@@ -156,7 +156,7 @@ namespace ZalviRo.wms.Data.Model
         private ELabel getElabel(WmsImportSeeds_tmp dbObj)
         {
             ELabel label = new ELabel();
-            label.count = Convert.ToInt16(dbObj.countOut);
+            label.count = Convert.ToInt32(dbObj.countOut);
             label.address = dbObj.elabAddress;
             label.port = dbObj.port;
             label.color = dbObj.color;

@@ -67,6 +67,7 @@ namespace ZalviRo.wms.Data.Model
                     sqlCmd.Parameters.AddWithValue("@port", _modelObj.CmdParameters[0]);
                     sqlCmd.Parameters.AddWithValue("@seedsNo", _modelObj.CmdParameters[1]);
                     sqlCmd.Parameters.AddWithValue("@elabId", _modelObj.CmdParameters[2]);
+                    sqlCmd.Parameters.AddWithValue("@pickCount", _modelObj.CmdParameters[3]);
                     sqlCmd.CommandText = _strSql;
                     break;
 

@@ -40,7 +40,7 @@ namespace ZalviRo.wms.Data.Model
         public System.Data.DataSet QueryByName(string name)
         {
             this.cmdParameters[0] = name;//strClause
-            return this.CustQuery(100);
+            return this.CustQuery(101);
         }
         
     }
@@ -68,6 +68,11 @@ namespace ZalviRo.wms.Data.Model
                     sqlCmd.Parameters.AddWithValue("@color", _model.CmdParameters[0]);
                     sqlCmd.Parameters.AddWithValue("@elabId", _model.CmdParameters[1]);
                     sqlCmd.Parameters.AddWithValue("@elabAddress", _model.CmdParameters[2]);
+                    break;
+                case 101:
+                    base._strSql = @"SELECT * FROM t_wmsOutPickLable_tmp WHERE NAME = @NAME";
+                    sqlCmd.CommandText = base._strSql;
+                    sqlCmd.Parameters.AddWithValue("@NAME", _model.CmdParameters[0]);
                     break;
             }
         }

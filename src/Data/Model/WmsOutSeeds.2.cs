@@ -69,7 +69,7 @@ namespace ZalviRo.wms.Data.Model
         private ELabel getElabel(WmsOutSeeds dbObj)
         {
             ELabel seedIt = new ELabel();
-            seedIt.count = Convert.ToInt16(dbObj.count);
+            seedIt.count = Convert.ToInt32(dbObj.count);
             seedIt.address = dbObj.elabAddress;
             seedIt.port = dbObj.port;
             seedIt.color = dbObj.color;
@@ -89,7 +89,7 @@ namespace ZalviRo.wms.Data.Model
             seedIt.elabId = dbObj.elabId;
             seedIt.port = dbObj.port;
             seedIt.itemName = dbObj.itemName;
-            seedIt.count = Convert.ToInt16(dbObj.count);
+            seedIt.count = Convert.ToInt32(dbObj.count);
             seedIt.unit = dbObj.unit;
             return seedIt;
         }

@@ -35,11 +35,13 @@ namespace ZalviRo.wms.Data.Model
         }
         public DataSet getNewPickList()
         {
+            cmdParameters[0] = (int)enumPickState.未拣;
             return CustQuery(401);
         }
 
         public DataTable getUnMaintainLocations()
         {
+            cmdParameters[0] = (int)enumPickState.未拣;
             return CustQuery(402).Tables[0];
         }
         /// <summary>
@@ -65,11 +67,12 @@ namespace ZalviRo.wms.Data.Model
             return CustOper(600);
         }
 
-        public int updateSeedingStatus(int port, int seedsNo, int eleId)
+        public int updateSeedingStatus(int port, int seedsNo, int eleId, decimal pickCount)
         {
             cmdParameters[0] = port;
             cmdParameters[1] = seedsNo;
             cmdParameters[2] = eleId;
+            cmdParameters[3] = pickCount;
             return CustOper(620);
         }
 
@@ -108,7 +111,7 @@ namespace ZalviRo.wms.Data.Model
                     }
                     n++;
                 }
-                
+                cmdParameters[0] = 1;
                 CustOper(710);
             }
             else CustOper(700);
@@ -138,6 +141,7 @@ namespace ZalviRo.wms.Data.Model
 
         public DataSet getCurrentWavePick()
         {
+            cmdParameters[0] = 1;
             return CustQuery(403);
         }
 
@@ -232,10 +236,11 @@ namespace ZalviRo.wms.Data.Model
                     sqlCmd.Parameters.AddWithValue("@elabId", _model.CmdParameters[2]);
                     break;
                 case 700:
-                    base._strSql += @" ;update t_wmsOutPicklable set state=3,pickTime=getdate(),pickCount=1";
                     base._strSql += @" ;update t_wmsOutheader set state=110 where"
                                  + " customOrder in (select customOrder from t_wmsOutPickLable as a, t_wmsOutorder as b "
                                  + " where a.waveOrder=b.waveOrder and a.state=@state and b.pickState=1)";
+                    base._strSql += @" ;update t_wmsOutPicklable set state=3,pickTime=getdate(),pickCount=1"
+                                 + " where waveOrder in (select waveOrder from t_wmsOutorder where pickState=1)";
                     sqlCmd.Parameters.AddWithValue("@state", _model.CmdParameters[0]);
                     sqlCmd.CommandText = base._strSql;
                     break;
@@ -267,8 +272,8 @@ namespace ZalviRo.wms.Data.Model
                     break;
                 case 900:
                     base._strSql = @";SELECT * FROM t_wmsOutPicklable "
-                        + "  WHERE pickCount>0 or isOut>0";
-                    sqlCmd.Parameters.AddWithValue("@waveOrder", _model.CmdParameters[0]);
+                        + "  WHERE state=@state and (pickCount>0 or isOut>0)";
+                    sqlCmd.Parameters.AddWithValue("@state", _model.CmdParameters[0]);
                     sqlCmd.CommandText = base._strSql;
                     break;
                 case 1000:
@@ -278,7 +283,7 @@ namespace ZalviRo.wms.Data.Model
                     base._strSql += @"  ;update t_wmsOutHeader set state=114 where customOrder in (";
                     base._strSql += @"  select customOrder from t_wmsOutOrder w where w.pickState=@pickState)";
                     base._strSql += @";  ;update t_wmsOutOrder set pickState="+ (int)enumPickState.已拣 + ",finishDate=getdate() where pickState=@pickState and @done = 1";
-                    sqlCmd.Parameters.AddWithValue("@pickState", (int)enumPickState.已拣);
+                    sqlCmd.Parameters.AddWithValue("@pickState", 1);
                     sqlCmd.Parameters.AddWithValue("@done",(bool)_model.CmdParameters[0]);
                     sqlCmd.CommandText = base._strSql;
                     break;
