@@ -794,15 +794,14 @@ namespace ZalviRo.wms.win
             if (dr["端口"].ToString().Trim() != string.Empty)
                 portId = dr["端口"].ToString().Trim();
 
-            // Matching is against dt, which holds only the page last loaded. A location missing
-            // from that page goes down the insert path.
-            DataRow[] drNew = dt.Select(String.Format("locationId='{0}'", neodeNamecode));
+            // Matching is against the stored locations, not only the page last loaded.
+            DataRow[] drNew = loc.getLocations(neodeNamecode).Select();
 
             if (drNew.Length == 0)//增加
             {
 
                 // A new location needs a location code, a label and a coordinate. The port is not
-                // checked here.
+                // checked here: an empty one stays 0.
                 if (neodeNamecode.Trim() != string.Empty
                     && labelId.Trim() != string.Empty
                     && channel != string.Empty)
@@ -811,7 +810,7 @@ namespace ZalviRo.wms.win
                     mod.locationId = neodeNamecode;
                     mod.elabId = Convert.ToInt16(labelId);
                     mod.elabAddress = Convert.ToInt16(channel);
-                    mod.port = Convert.ToInt16(portId);
+                    if (portId != string.Empty) mod.port = Convert.ToInt16(portId);
 
                     mod.Add();
                 }
@@ -819,11 +818,11 @@ namespace ZalviRo.wms.win
             else if (drNew.Length > 0)//更新
             {
                 // The existing row seeds the model, so only label, coordinate and port change on
-                // Update.
+                // Update; an empty cell keeps the stored value.
                 ZalviRo.wms.Data.Model.Wmslocation mod = new wms.Data.Model.Wmslocation(drNew[0]);
-                mod.elabId = Convert.ToInt16(labelId);
-                mod.elabAddress = Convert.ToInt16(channel);
-                mod.port = Convert.ToInt16(portId);
+                if (labelId.Trim() != string.Empty) mod.elabId = Convert.ToInt16(labelId);
+                if (channel != string.Empty) mod.elabAddress = Convert.ToInt16(channel);
+                if (portId != string.Empty) mod.port = Convert.ToInt16(portId);
 
                 mod.Update();
             }

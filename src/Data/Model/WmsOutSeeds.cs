@@ -95,10 +95,10 @@ namespace ZalviRo.wms.Data.Model
                     sqlCmd.Parameters.AddWithValue("@statePicked", _model.CmdParameters[1]);
                     break;
                 case 401:
-                    base._strSql = @"update t_wmsOutSeeds_tmp set state = @stateLight WHERE id =@id";
+                    base._strSql = @"update t_wmsOutSeeds_tmp set state = @stateLight WHERE seedsNo =@seedsNo";
                     base._strSql += @" and state < @statePicked";
                     sqlCmd.CommandText = base._strSql;
-                    sqlCmd.Parameters.AddWithValue("@id", _model.CmdParameters[0]);
+                    sqlCmd.Parameters.AddWithValue("@seedsNo", _model.CmdParameters[0]);
                     sqlCmd.Parameters.AddWithValue("@stateLight", _model.CmdParameters[1]);
                     sqlCmd.Parameters.AddWithValue("@statePicked", enumSeedsState.已亮灯);
                     break;
