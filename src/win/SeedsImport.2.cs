@@ -333,8 +333,9 @@ namespace ZalviRo.wms.win
             foreach (int rowhandle in rowhandles)
             {
                 // The IDs are collected before the empty check. With no selection the list is
-                // empty and the method returns false.
-                DataRow row = dt.Rows[rowhandle];
+                // empty and the method returns false. A group row has no data row of its own.
+                if (gridView1.IsGroupRow(rowhandle)) continue;
+                DataRow row = gridView1.GetDataRow(rowhandle);
                 this.selectedIds.Add(Convert.ToInt32(row["ID"].ToString()));
             }
             if (rowhandles.Length == 0)
@@ -478,17 +479,21 @@ namespace ZalviRo.wms.win
             if (dr["规格"].ToString().Trim() != string.Empty) spec = (dr["规格"].ToString()).Trim();
             if (dr["发货数量"].ToString().Trim() != string.Empty)
             {
-                // The quantity stays 0 when the cell is not an integer or falls outside the Int16
-                // range (above 32767).
+                // A quantity that is not an integer or falls outside the Int16 range (above 32767)
+                // is reported and the row is not added.
                 try
                 {
                     count = Convert.ToInt16(dr["发货数量"].ToString().Trim());
                 }
                 catch
-                { }
+                {
+                    closeWaitForm();
+                    showErrorMsg(string.Format("门店{0}商品{1}的发货数量不正确，未导入", ldesc, barcode));
+                    return;
+                }
             }
             // Rows without a barcode or a store name are skipped with no message. A row with only
-            // a zero or unreadable quantity is still added.
+            // a zero quantity is still added.
             if (barcode != string.Empty && ldesc != string.Empty)
             {
                 WmsImportSeeds imp = new WmsImportSeeds();
@@ -506,14 +511,17 @@ namespace ZalviRo.wms.win
                 // in "...07" gives address 7. A barcode shorter than two characters or not ending
                 // in digits throws here, outside the try below.
                 imp.elabAddress = Convert.ToInt16(barcode.Substring(barcode.Length - 2));
-                // A failed insert is swallowed, so that sheet row is lost without notice and the
-                // import goes on with the next one.
+                // A failed insert is reported with its store and barcode, and the import goes on
+                // with the next row.
                 try
                 {
                     imp.Add();
                 }
-                catch (Exception)
-                { }
+                catch (Exception ex)
+                {
+                    closeWaitForm();
+                    showErrorMsg(string.Format("门店{0}商品{1}导入失败：{2}", ldesc, barcode, ex.Message));
+                }
 
             }
         } //新增一行数据到数据集

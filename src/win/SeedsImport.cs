@@ -350,7 +350,6 @@ namespace ZalviRo.wms.win
             this.gridView1.Columns.Add(c11);
             this.gridView1.Columns.Add(c10);
             this.gridView1.Columns.Add(c12);
-            this.gridView1.Columns.Add(c5);
             this.gridView1.Columns.Add(c13);
             this.gridView1.BestFitColumns();
             gridView1.OptionsView.ColumnAutoWidth = false;
@@ -411,7 +410,7 @@ namespace ZalviRo.wms.win
                 showWaitForm(null);
 
                 String strWhere = "";
-                  strWhere = txtSeedsNo.Text.Trim().Length > 1 ? String.Format("{0} =#'{1}';", WmsImportSeeds_base.fields.seedsNo.ToString(), filtRiskChar(txtSeedsNo.Text)) : "";
+                  strWhere = txtSeedsNo.Text.Trim().Length > 0 ? String.Format("{0} =#'{1}';", WmsImportSeeds_base.fields.seedsNo.ToString(), filtRiskChar(txtSeedsNo.Text)) : "";
                   if (!checkDone.Checked)
                   {    // 未完成
                       strWhere = strWhere + (dateEditFrom.Text.Trim().Length == 0 ? "" : String.Format("{0} >= # '{1}';", "createtime", dateEditFrom.DateTime)) + (dateEditTo.Text.Trim().Length == 0 ? "" : String.Format("{0} <= # '{1}';", "createtime", dateEditTo.DateTime));

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Configuration;
 using System.Data;
 using System.IO;
@@ -72,17 +74,12 @@ namespace Wms.Tests
             using (var stream = File.OpenRead(file)) return new XSSFWorkbook(stream).GetSheetAt(0).LastRowNum;
         }
 
-        [Fact]
-        public void ImportAddsTheSheetLinesThatHaveABarcodeAndAShop()
+        /// <summary>Writes the import sheet: the screen's headers, then these rows.</summary>
+        private void sheet(params string[][] rows)
         {
             var book = new XSSFWorkbook();
             ISheet sheet = book.CreateSheet("Sheet1");
-            string[][] cells = {
-                new[] { "ID", "门店名称", "商品条码", "商品名称", "单位名称", "规格", "发货数量" },
-                new[] { "S1", "shopA", "690001", "tea", "box", "1x6", "4" },
-                new[] { "S1", "shopB", "690001", "tea", "box", "1x6", "5" },
-                new[] { "S1", "", "690002", "milk", "box", "1x6", "2" },
-                new[] { "S1", "shopA", "", "milk", "box", "1x6", "2" } };
+            string[][] cells = new[] { new[] { "ID", "门店名称", "商品条码", "商品名称", "单位名称", "规格", "发货数量" } }.Concat(rows).ToArray();
             for (int r = 0; r < cells.Length; r++)
             {
                 IRow row = sheet.CreateRow(r);
@@ -90,6 +87,15 @@ namespace Wms.Tests
                     row.CreateCell(c).SetCellValue(cells[r][c]);
             }
             using (var stream = File.Create(file)) book.Write(stream);
+        }
+
+        [Fact]
+        public void ImportAddsTheSheetLinesThatHaveABarcodeAndAShop()
+        {
+            sheet(new[] { "S1", "shopA", "690001", "tea", "box", "1x6", "4" },
+                new[] { "S1", "shopB", "690001", "tea", "box", "1x6", "5" },
+                new[] { "S1", "", "690002", "milk", "box", "1x6", "2" },
+                new[] { "S1", "shopA", "", "milk", "box", "1x6", "2" });
             open();
 
             click("btnImport");
@@ -97,6 +103,42 @@ namespace Wms.Tests
             Assert.Equal("S1 690001 shopA 初始导入,S1 690001 shopB 初始导入", shown());
             DataTable lines = Db.Table("select [count], countOut, elabAddress, unit, spec from t_wmsImportSeeds order by id");
             Assert.Equal("4 4 1 box 1x6|5 5 1 box 1x6", string.Join("|", lines.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray))));
+        }
+
+        [Fact]
+        public void AnImportLineTheDatabaseRefusesIsReported()
+        {
+            Db.ImportLine("S1", "690001", "shopA", 4);
+            Db.Scalar("create unique index ux_seeds_line on t_wmsImportSeeds (seedsNo, barcode, custName)");
+            try
+            {
+                sheet(new[] { "S1", "shopA", "690001", "tea", "box", "1x6", "4" }, new[] { "S1", "shopB", "690001", "tea", "box", "1x6", "5" });
+                open();
+                click("btnImport");
+            }
+            finally
+            {
+                Db.Scalar("drop index ux_seeds_line");
+            }
+            Assert.StartsWith("门店shopA商品690001导入失败", Assert.Single(Ui.Messages));
+            Assert.Equal(2, Convert.ToInt32(Db.Scalar("select count(*) from t_wmsImportSeeds")));
+        }
+
+        [Fact]
+        public void TheSelectedLineOfASortedGridGivesItsOwnId()
+        {
+            Db.ImportLine("S1", "B1", "shopA", 4);
+            Db.ImportLine("S1", "B2", "shopB", 5);
+            open();
+            Ui.Run(() =>
+            {
+                var grid = field<GridControl>("gridControl1");
+                grid.Sort(grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "custName"), ListSortDirection.Ascending);
+                grid.ClearSelection();
+                grid.Rows[0].Selected = true;
+                Ui.Call(screen, "getCurrentObjects");
+            });
+            Assert.Equal(new[] { Convert.ToInt32(Db.Scalar("select id from t_wmsImportSeeds where barcode = 'B1'")) }, field<List<int>>("selectedIds"));
         }
 
         [Fact]
