@@ -275,7 +275,7 @@ namespace ZalviRo.wms.win
             selectedIds = new List<int>();
             foreach (int rowIndex in rowIndexs)
             {
-                DataRow dr = dt.Rows[rowIndex];
+                DataRow dr = gridView1.GetDataRow(rowIndex);
                 selectedIds.Add(Convert.ToInt32(dr["ID"].ToString()));
             }
             if (rowIndexs.Length == 0)
@@ -477,10 +477,10 @@ namespace ZalviRo.wms.win
                 partionId = Convert.ToInt16(dr["分区"].ToString().Trim());
             try
             {
-                // The light ID column becomes custid. A blank, non-numeric or out-of-range light
-                // or serial-number cell throws here or at portNo, and the empty catch skips the
-                // row without a message.
-                custId = Convert.ToInt16(light);
+                // The light ID column becomes custid; a blank light cell gives 0 and the row is
+                // skipped below. A non-numeric or out-of-range light or serial-number cell throws
+                // here or at portNo, and the catch reports the row and skips it.
+                custId = light == String.Empty ? 0 : Convert.ToInt16(light);
                 // Rows are added only with a light ID above 0, a desk ID above 0 and a non-empty
                 // store name; anything else is dropped silently.
                 if (custId >0 && deskId > 0 && custName != string.Empty)
@@ -496,7 +496,7 @@ namespace ZalviRo.wms.win
                     deskCust.Add();
                 }
             }
-            catch { }
+            catch (Exception er) { closeWaitForm(); showErrorMsg(custName + "新增失败！" + er.Message); }
         }
         #endregion
         private void btnDel_Click(object sender, EventArgs e)
@@ -542,9 +542,16 @@ namespace ZalviRo.wms.win
             }
             btnPortsetup.Enabled = false;
             showWaitForm();
-            
-            setupPorts();
-            btnPortsetup.Enabled = true;
+            try
+            {
+                setupPorts();
+            }
+            catch (Exception er) { showErrorMsg(er.Message); }
+            finally
+            {
+                closeWaitForm();
+                btnPortsetup.Enabled = true;
+            }
 
             query();
         }

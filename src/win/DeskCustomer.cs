@@ -265,16 +265,18 @@ namespace ZalviRo.wms.win
                 int recordCount = Convert.ToInt32(ds.Tables[1].Rows[0][0].ToString());
                 // set primaryKey
                 dt.PrimaryKey = new DataColumn[] { dt.Columns["ID"] };
+                // Binding focuses a row, which replaces deskCust, so the ID to focus again is kept first.
+                int modifiedId = deskCust.ID;
                 // bind data
                 gridControl1.DataSource = dt.DefaultView;
                 // initial columns
                 initialDataGridColumns();
                 // auto select row when modified date            
-                if (deskCust.ID > 0)
+                if (modifiedId > 0)
                 {
                     // Rows.Find only works because the primary key was set on the ID column just
                     // above. Without that key it throws.
-                    DataRow row = dt.Rows.Find(deskCust.ID);
+                    DataRow row = dt.Rows.Find(modifiedId);
                     if (row != null)
                     {
                         // This index is a position within the current page only, not across the
@@ -286,9 +288,9 @@ namespace ZalviRo.wms.win
                         gridView1.FocusedRowHandle = selectedRowIndex;
                     }
                 }
-                // After binding, focus is placed on the first row before the current object is
-                // read.
-                gridView1.FocusedRowHandle=0;
+                // Unless the modified row was focused above, focus is placed on the first row;
+                // then the current object is read.
+                if (selectedRowIndex <= 0 || dt.Rows.Count <= selectedRowIndex) gridView1.FocusedRowHandle=0;
                 getCurrentObject();
                 closeWaitForm();
                 return recordCount;

@@ -154,7 +154,7 @@ namespace Wms.Tests
         }
 
         [Fact]
-        public void AnExportedSheetImportedAgainReplacesTheTableAndSkipsRowsWithoutLightDeskOrShop()
+        public void AnExportedSheetImportedAgainReplacesTheTableSkipsRowsWithoutLightDeskOrShopAndReportsUnreadableOnes()
         {
             Ui.FilePath = Path.Combine(Path.GetTempPath(), "desks-" + Guid.NewGuid().ToString("N") + ".xlsx");
             click("btnExport");
@@ -163,7 +163,8 @@ namespace Wms.Tests
                 book = new XSSFWorkbook(stream);
             ISheet sheet = book.GetSheetAt(0);
             // columns: 分区, 分播台ID, 线路, 店铺, 灯ID, 配货序号, 备注
-            foreach (var cells in new[] { new[] { "1", "3", "r", "no light", "", "1", "" }, new[] { "1", "", "r", "no desk", "4", "1", "" }, new[] { "1", "3", "r", "", "5", "1", "" } })
+            foreach (var cells in new[] { new[] { "1", "3", "r", "no light", "", "1", "" }, new[] { "1", "", "r", "no desk", "4", "1", "" }, new[] { "1", "3", "r", "", "5", "1", "" },
+                new[] { "1", "3", "r", "bad light", "x", "1", "" }, new[] { "1", "3", "r", "bad slot", "6", "y", "" } })
             {
                 IRow row = sheet.CreateRow(sheet.LastRowNum + 1);
                 for (int c = 0; c < cells.Length; c++)
@@ -177,6 +178,8 @@ namespace Wms.Tests
             File.Delete(Ui.FilePath);
 
             Assert.Equal(new[] { "north shop", "south shop", "west shop", "east mall" }, shops());
+            Assert.Equal(2, Ui.Messages.Count(m => m.Contains("新增失败")));
+            Assert.Contains(Ui.Messages, m => m.StartsWith("bad slot新增失败"));
             Assert.Equal("1,1,1,2|1,2,3,1|5,6,8,7", column("deskId") + "|" + column("custid") + "|" + column("portNo"));
         }
     }
