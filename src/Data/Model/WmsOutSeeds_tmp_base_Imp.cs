@@ -113,27 +113,27 @@ namespace ZalviRo.wms.Data.Model
             WmsOutSeeds_tmp_base tmpObj=(WmsOutSeeds_tmp_base)modelObj;
             switch (_op_flag)
             {
-                case 1:
+                case enumDBOpType.Add:
                     // ID, DR and the time columns are not written; the database provides them and
                     // the object's ID stays unchanged.
                     _strSql =  "INSERT INTO dbo. T_WMSOUTSEEDS_TMP(DESKID,SEEDSNO,CUSTORDER,BARCODE,ELABID,PORT,COLOR,ITEMNAME,COUNT,UNIT,ELABADDRESS,STATE,DESCRIPTION,OPERATER) VALUES(@DESKID,@SEEDSNO,@CUSTORDER,@BARCODE,@ELABID,@PORT,@COLOR,@ITEMNAME,@COUNT,@UNIT,@ELABADDRESS,@STATE,@DESCRIPTION,@OPERATER)";
                     break;
-                case 2:
+                case enumDBOpType.Update:
                     // Every column is replaced from the object, so partially loaded objects
                     // overwrite stored values with empty strings or zeros.
                     _strSql =  "UPDATE dbo.T_WMSOUTSEEDS_TMP SET " +
 							"DESKID = @DESKID,"+"SEEDSNO = @SEEDSNO,"+"CUSTORDER = @CUSTORDER,"+"BARCODE = @BARCODE,"+"ELABID = @ELABID,"+"PORT = @PORT,"+"COLOR = @COLOR,"+"ITEMNAME = @ITEMNAME,"+"COUNT = @COUNT,"+"UNIT = @UNIT,"+"ELABADDRESS = @ELABADDRESS,"+"STATE = @STATE,"+"DESCRIPTION = @DESCRIPTION,"+"OPERATER = @OPERATER,LASTMODIFIED = getdate()"+
                                 " WHERE ID = @ID";
                     break;
-                case 3:
+                case enumDBOpType.DeletePhysical:
                     _strSql =  "delete from dbo.T_WMSOUTSEEDS_TMP "+
                                " WHERE ID = @ID";
                     break;
-                case 4: //根据Id获取
+                case enumDBOpType.GetModel: //根据Id获取
                     _strSql = "SELECT * FROM dbo.T_WMSOUTSEEDS_TMP "+
                                 " WHERE ID = @ID";
                     break;
-                case 5:
+                case enumDBOpType.GetModelList:
                     // Without a page end, all rows with DR = 1 are returned, in no set order.
                     _strSql = "SELECT * FROM dbo.T_WMSOUTSEEDS_TMP "+
                                 " WHERE DR =1 " ;
@@ -149,18 +149,18 @@ namespace ZalviRo.wms.Data.Model
                     _strSql += ";SELECT COUNT(*) FROM T_WMSOUTSEEDS_TMP " +
                                " WHERE DR =1";
                     break;
-                case 7: //获取所有数据
+                case enumDBOpType.GetAll: //获取所有数据
                     _strSql = "SELECT * FROM dbo.T_WMSOUTSEEDS_TMP  "+
                                 " WHERE DR =1";
                     _strSql += ";SELECT COUNT(*) FROM T_WMSOUTSEEDS_TMP " +
                                 " WHERE DR =1";
                     break;
-                case 8: //获取表的最大Id
+                case enumDBOpType.GetMaxId: //获取表的最大Id
                     // Gives NULL when no row has DR = 1.
                     _strSql = "SELECT MAX(ID)  FROM dbo.T_WMSOUTSEEDS_TMP  " +
                                 " WHERE DR =1";
                     break;
-                case 9://获取总共记录数
+                case enumDBOpType.GetRowCount://获取总共记录数
                     _strSql = "SELECT COUNT(*) FROM T_WMSOUTSEEDS_TMP " +
                                 " WHERE DR =1";
                     break;  
@@ -180,14 +180,14 @@ namespace ZalviRo.wms.Data.Model
             // Placeholders added here must match the chosen statement.
             switch (_op_flag)
             {
-                case 3:
-                case 4:
+                case enumDBOpType.DeletePhysical:
+                case enumDBOpType.GetModel:
                     oraCmd.Parameters.AddWithValue("@ID" ,tmpObj.ID);
                     break;
-                case 8:
+                case enumDBOpType.GetMaxId:
                     oraCmd.Parameters.AddWithValue("@ID" ,tmpObj.ID);
                     break;
-                case 5:
+                case enumDBOpType.GetModelList:
                     // Matches the test in CmdPrepare, so @START and @END exist only for the paged
                     // query.
                     if(rownumEnd>0)
@@ -197,14 +197,14 @@ namespace ZalviRo.wms.Data.Model
                     }
                     break;
                 case 0:
-                case 7:
+                case enumDBOpType.GetAll:
                     break;
-                case 2:
+                case enumDBOpType.Update:
                     oraCmd.Parameters.AddWithValue("@ID" ,tmpObj.ID);
                     break;
             }
             // One list serves both insert and update; keep it aligned with both statements.
-            if (_op_flag == 2||_op_flag==1)
+            if (_op_flag == enumDBOpType.Update||_op_flag==enumDBOpType.Add)
             {
                 oraCmd.Parameters.AddWithValue("@DESKID" ,VerifyDbnull(tmpObj._deskId));
                 oraCmd.Parameters.AddWithValue("@SEEDSNO" ,VerifyDbnull(tmpObj._seedsNo));

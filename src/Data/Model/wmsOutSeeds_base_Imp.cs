@@ -116,27 +116,27 @@ namespace ZalviRo.wms.Data.Model
             WmsOutSeeds_base tmpObj=(WmsOutSeeds_base)modelObj;
             switch (_op_flag)
             {
-                case 1:
+                case enumDBOpType.Add:
                     // ID, DR, CREATETIME and LASTMODIFIED are not written here, so the database
                     // must supply them; after an insert this object does not know its new ID.
                     _strSql =  "INSERT INTO dbo. T_WMSOUTSEEDS(DESKID,SEEDSNO,CUSTORDER,BARCODE,ELABID,PORT,COLOR,ITEMNAME,COUNT,UNIT,ELABADDRESS,STATE,DESCRIPTION,OPERATER) VALUES(@DESKID,@SEEDSNO,@CUSTORDER,@BARCODE,@ELABID,@PORT,@COLOR,@ITEMNAME,@COUNT,@UNIT,@ELABADDRESS,@STATE,@DESCRIPTION,@OPERATER)";
                     break;
-                case 2:
+                case enumDBOpType.Update:
                     // Every column is overwritten from the object, so an object filled from a
                     // partial row will write empty strings or zeros back over the stored data.
                     _strSql =  "UPDATE dbo.T_WMSOUTSEEDS SET " +
 							"DESKID = @DESKID,"+"SEEDSNO = @SEEDSNO,"+"CUSTORDER = @CUSTORDER,"+"BARCODE = @BARCODE,"+"ELABID = @ELABID,"+"PORT = @PORT,"+"COLOR = @COLOR,"+"ITEMNAME = @ITEMNAME,"+"COUNT = @COUNT,"+"UNIT = @UNIT,"+"ELABADDRESS = @ELABADDRESS,"+"STATE = @STATE,"+"DESCRIPTION = @DESCRIPTION,"+"OPERATER = @OPERATER,LASTMODIFIED = getdate()"+
                                 " WHERE ID = @ID";
                     break;
-                case 3:
+                case enumDBOpType.DeletePhysical:
                     _strSql =  "delete from dbo.T_WMSOUTSEEDS "+
                                " WHERE ID = @ID";
                     break;
-                case 4: //根据Id获取
+                case enumDBOpType.GetModel: //根据Id获取
                     _strSql = "SELECT * FROM dbo.T_WMSOUTSEEDS "+
                                 " WHERE ID = @ID";
                     break;
-                case 5:
+                case enumDBOpType.GetModelList:
                     // Without a page end this returns every row with DR = 1, in no guaranteed
                     // order.
                     _strSql = "SELECT * FROM dbo.T_WMSOUTSEEDS "+
@@ -156,18 +156,18 @@ namespace ZalviRo.wms.Data.Model
                     _strSql += ";SELECT COUNT(*) FROM T_WMSOUTSEEDS " +
                                " WHERE DR =1";
                     break;
-                case 7: //获取所有数据
+                case enumDBOpType.GetAll: //获取所有数据
                     _strSql = "SELECT * FROM dbo.T_WMSOUTSEEDS  "+
                                 " WHERE DR =1";
                     _strSql += ";SELECT COUNT(*) FROM T_WMSOUTSEEDS " +
                                 " WHERE DR =1";
                     break;
-                case 8: //获取表的最大Id
+                case enumDBOpType.GetMaxId: //获取表的最大Id
                     // MAX over no matching rows returns NULL, not 0.
                     _strSql = "SELECT MAX(ID)  FROM dbo.T_WMSOUTSEEDS  " +
                                 " WHERE DR =1";
                     break;
-                case 9://获取总共记录数
+                case enumDBOpType.GetRowCount://获取总共记录数
                     _strSql = "SELECT COUNT(*) FROM T_WMSOUTSEEDS " +
                                 " WHERE DR =1";
                     break;  
@@ -189,14 +189,14 @@ namespace ZalviRo.wms.Data.Model
             // for the same _op_flag.
             switch (_op_flag)
             {
-                case 3:
-                case 4:
+                case enumDBOpType.DeletePhysical:
+                case enumDBOpType.GetModel:
                     oraCmd.Parameters.AddWithValue("@ID" ,tmpObj.ID);
                     break;
-                case 8:
+                case enumDBOpType.GetMaxId:
                     oraCmd.Parameters.AddWithValue("@ID" ,tmpObj.ID);
                     break;
-                case 5:
+                case enumDBOpType.GetModelList:
                     // Uses the same test as CmdPrepare, so @START and @END are added only when the
                     // paged statement that uses them was chosen.
                     if(rownumEnd>0)
@@ -206,15 +206,15 @@ namespace ZalviRo.wms.Data.Model
                     }
                     break;
                 case 0:
-                case 7:
+                case enumDBOpType.GetAll:
                     break;
-                case 2:
+                case enumDBOpType.Update:
                     oraCmd.Parameters.AddWithValue("@ID" ,tmpObj.ID);
                     break;
             }
             // Insert and update share one column list; a column added to one statement must also
             // be added here and to the other statement.
-            if (_op_flag == 2||_op_flag==1)
+            if (_op_flag == enumDBOpType.Update||_op_flag==enumDBOpType.Add)
             {
                 oraCmd.Parameters.AddWithValue("@DESKID" ,VerifyDbnull(tmpObj._deskId));
                 oraCmd.Parameters.AddWithValue("@SEEDSNO" ,VerifyDbnull(tmpObj._seedsNo));

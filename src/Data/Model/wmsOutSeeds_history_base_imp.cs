@@ -114,27 +114,27 @@ namespace ZalviRo.wms.Data.Model
             WmsOutSeeds_history_base tmpObj=(WmsOutSeeds_history_base)modelObj;
             switch (_op_flag)
             {
-                case 1:
+                case enumDBOpType.Add:
                     // ID, DR and the time columns are left to the database; the object's ID is not
                     // filled in after the insert.
                     _strSql =  "INSERT INTO dbo. T_WMSOUTSEEDS_HISTORY(DESKID,SEEDSNO,CUSTORDER,BARCODE,ELABID,PORT,COLOR,ITEMNAME,COUNT,UNIT,ELABADDRESS,STATE,DESCRIPTION,OPERATER) VALUES(@DESKID,@SEEDSNO,@CUSTORDER,@BARCODE,@ELABID,@PORT,@COLOR,@ITEMNAME,@COUNT,@UNIT,@ELABADDRESS,@STATE,@DESCRIPTION,@OPERATER)";
                     break;
-                case 2:
+                case enumDBOpType.Update:
                     // Overwrites every column from the object, so fields that were never loaded
                     // are written back as empty or zero.
                     _strSql =  "UPDATE dbo.T_WMSOUTSEEDS_HISTORY SET " +
 							"DESKID = @DESKID,"+"SEEDSNO = @SEEDSNO,"+"CUSTORDER = @CUSTORDER,"+"BARCODE = @BARCODE,"+"ELABID = @ELABID,"+"PORT = @PORT,"+"COLOR = @COLOR,"+"ITEMNAME = @ITEMNAME,"+"COUNT = @COUNT,"+"UNIT = @UNIT,"+"ELABADDRESS = @ELABADDRESS,"+"STATE = @STATE,"+"DESCRIPTION = @DESCRIPTION,"+"OPERATER = @OPERATER,LASTMODIFIED = getdate()"+
                                 " WHERE ID = @ID";
                     break;
-                case 3:
+                case enumDBOpType.DeletePhysical:
                     _strSql =  "delete from dbo.T_WMSOUTSEEDS_HISTORY "+
                                " WHERE ID = @ID";
                     break;
-                case 4: //根据Id获取
+                case enumDBOpType.GetModel: //根据Id获取
                     _strSql = "SELECT * FROM dbo.T_WMSOUTSEEDS_HISTORY "+
                                 " WHERE ID = @ID";
                     break;
-                case 5:
+                case enumDBOpType.GetModelList:
                     // Without a page end this returns every row with DR = 1, in no set order.
                     _strSql = "SELECT * FROM dbo.T_WMSOUTSEEDS_HISTORY "+
                                 " WHERE DR =1 " ;
@@ -151,18 +151,18 @@ namespace ZalviRo.wms.Data.Model
                     _strSql += ";SELECT COUNT(*) FROM T_WMSOUTSEEDS_HISTORY " +
                                " WHERE DR =1";
                     break;
-                case 7: //获取所有数据
+                case enumDBOpType.GetAll: //获取所有数据
                     _strSql = "SELECT * FROM dbo.T_WMSOUTSEEDS_HISTORY  "+
                                 " WHERE DR =1";
                     _strSql += ";SELECT COUNT(*) FROM T_WMSOUTSEEDS_HISTORY " +
                                 " WHERE DR =1";
                     break;
-                case 8: //获取表的最大Id
+                case enumDBOpType.GetMaxId: //获取表的最大Id
                     // Returns NULL, not 0, when no row has DR = 1.
                     _strSql = "SELECT MAX(ID)  FROM dbo.T_WMSOUTSEEDS_HISTORY  " +
                                 " WHERE DR =1";
                     break;
-                case 9://获取总共记录数
+                case enumDBOpType.GetRowCount://获取总共记录数
                     _strSql = "SELECT COUNT(*) FROM T_WMSOUTSEEDS_HISTORY " +
                                 " WHERE DR =1";
                     break;  
@@ -183,14 +183,14 @@ namespace ZalviRo.wms.Data.Model
             // Each branch must supply exactly the placeholders used by the statement chosen above.
             switch (_op_flag)
             {
-                case 3:
-                case 4:
+                case enumDBOpType.DeletePhysical:
+                case enumDBOpType.GetModel:
                     oraCmd.Parameters.AddWithValue("@ID" ,tmpObj.ID);
                     break;
-                case 8:
+                case enumDBOpType.GetMaxId:
                     oraCmd.Parameters.AddWithValue("@ID" ,tmpObj.ID);
                     break;
-                case 5:
+                case enumDBOpType.GetModelList:
                     // Same test as in CmdPrepare, so the page bounds exist only when the paged SQL
                     // uses them.
                     if(rownumEnd>0)
@@ -200,14 +200,14 @@ namespace ZalviRo.wms.Data.Model
                     }
                     break;
                 case 0:
-                case 7:
+                case enumDBOpType.GetAll:
                     break;
-                case 2:
+                case enumDBOpType.Update:
                     oraCmd.Parameters.AddWithValue("@ID" ,tmpObj.ID);
                     break;
             }
             // Shared by insert and update; keep it in step with both column lists.
-            if (_op_flag == 2||_op_flag==1)
+            if (_op_flag == enumDBOpType.Update||_op_flag==enumDBOpType.Add)
             {
                 oraCmd.Parameters.AddWithValue("@DESKID" ,VerifyDbnull(tmpObj._deskId));
                 oraCmd.Parameters.AddWithValue("@SEEDSNO" ,VerifyDbnull(tmpObj._seedsNo));
