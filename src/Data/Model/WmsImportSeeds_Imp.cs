@@ -70,7 +70,7 @@ namespace ZalviRo.wms.Data.Model
                     this._strSql += "; update t_wmsImportSeeds_tmp set deskid =(select deskid from t_wmsDeskCustomer where custName= t_wmsImportSeeds_tmp.custName and partion =t_wmsImportSeeds_tmp.partion) , " +
                                     "port =(select portNo from t_wmsDeskCustomer where custName= t_wmsImportSeeds_tmp.custName and partion =t_wmsImportSeeds_tmp.partion) " +
                                     "where seedsNo =@seedsNo and partion=@partion";
-                    this._strSql = string.Format(this._strSql, fieldStr, fieldStr, 1, 3);
+                    this._strSql = string.Format(this._strSql, fieldStr, fieldStr, (int)enumSeedsState.角色分配, (int)enumSeedsState.已按灭);
                     sqlCmd.CommandText = this._strSql;
                     sqlCmd.Parameters.AddWithValue("@partion", _modelObj.CmdParameters[0]);
                     sqlCmd.Parameters.AddWithValue("@seedsNo", _modelObj.CmdParameters[1]);
@@ -126,7 +126,7 @@ namespace ZalviRo.wms.Data.Model
                     this._strSql = " select count(1) from v_seeds where seedsNo =@seedsNo and state >= @state; ";
                     sqlCmd.CommandText = this._strSql;
                     sqlCmd.Parameters.AddWithValue("@seedsNo", _modelObj.CmdParameters[0]);
-                    sqlCmd.Parameters.AddWithValue("@state", 2);
+                    sqlCmd.Parameters.AddWithValue("@state", (int)enumSeedsState.已亮灯);
                     break;
 
                 case 700:
