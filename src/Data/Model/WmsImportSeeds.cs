@@ -218,8 +218,7 @@ namespace ZalviRo.wms.Data.Model
             cmdParameters[1] = currentBarcode;
             cmdParameters[2] = deskId;
             cmdParameters[3] = userid;
-            int row = CustOper(1200);
-            return row;
+            return CustOper(1200);
         }
 
         internal DataSet queryDesk(string seedNo, string barcode,bool isValid)
