@@ -9,7 +9,6 @@ using ZalviRo.wms.Data.Model;
 using System.Linq;
 using ZalviRo.Utils;
 using ZalviRo.wms.win;
-using log4net;
 
 namespace ZalviRo.wms.Logical
 {

@@ -1,7 +1,4 @@
 using System;
-using System.ServiceModel;
-using System.ServiceModel.Description;
-using System.Runtime.Serialization.Json;
 
 namespace Model
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using log4net;
-using System.ServiceModel;
 using System.Data.SqlClient;
 using ZalviRo.Utils;
 #region Common

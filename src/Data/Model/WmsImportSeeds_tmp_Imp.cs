@@ -1,6 +1,4 @@
 using System;
-using log4net;
-using System.ServiceModel;
 using System.Data.SqlClient;
 
 #region Common

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using ZalviRo.Utils;
-using log4net;
 
 namespace ZalviRo.wms.Data.Model
 {
