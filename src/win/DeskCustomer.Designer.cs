@@ -4,8 +4,8 @@ namespace ZalviRo.wms.win
     {
         /// <summary>
         /// Creates the controls the screen's code uses, lays them out and wires their handlers. The
-        /// fields, components and Dispose are in DeskCustomer.cs and DeskCustomer.2.cs; the grid's and
-        /// the pager's events are wired by initialDataGrid and initialPagerControls.
+        /// fields, components and Dispose are in DeskCustomer.cs and DeskCustomer.Handlers.cs; the
+        /// grid's and the pager's events are wired by initialDataGrid and initialPagerControls.
         /// </summary>
         private void InitializeComponent()
         {
