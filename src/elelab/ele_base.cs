@@ -138,7 +138,7 @@ namespace elelab
                 data[i].ele_id = Convert.ToInt16(ds.Rows[i]["ele_lab_id"].ToString());
                 data[i].kucun_id = 0;
                 data[i].little_ele_id = Convert.ToByte(ds.Rows[i]["ele_address"].ToString());
-                data[i].order = Convert.ToByte(ele_order_id);
+                data[i].order = ele_order_id;
                 data[i].port = "1";
                 data[i].receive_count = 0;
                 int count, dot;
@@ -156,33 +156,33 @@ namespace elelab
 
             //发送清命令
             clear_order clr_data = new clear_order();
-            clr_data.order = Convert.ToByte(ele_order_id);
+            clr_data.order = ele_order_id;
             clr_data.state = 1;
-            if (!unart_manage.com_manage[(int)port].clear_order(clr_data))
+            if (!unart_manage.com_manage[port].clear_order(clr_data))
             {
                 return false;
             }
-            lock (unart_manage.com_manage[(int)port])
+            lock (unart_manage.com_manage[port])
             {
-                while (!unart_manage.com_manage[(int)port].send_state_finish) ;
-                unart_manage.com_manage[(int)port].send_state_finish = false;
+                while (!unart_manage.com_manage[port].send_state_finish) ;
+                unart_manage.com_manage[port].send_state_finish = false;
             }
             // Clear the acknowledgement state before writing, so wait_ack only sees the result of
             // this write and not a stale one.
-            unart_manage.com_manage[(int)port].usart_send_state = false;
-            unart_manage.com_manage[(int)port].usart_send_result = "";
-            if (!unart_manage.com_manage[(int)port].write_data(data))
+            unart_manage.com_manage[port].usart_send_state = false;
+            unart_manage.com_manage[port].usart_send_result = "";
+            if (!unart_manage.com_manage[port].write_data(data))
             {
                 // On a failed write nothing will be acknowledged, so release the channel and
                 // restore the idle state here or every later send would spin forever.
-                unart_manage.com_manage[(int)port].send_state_finish = true;
-                unart_manage.com_manage[(int)port].usart_send_state = true;
-                unart_manage.com_manage[(int)port].usart_send_result = "";
+                unart_manage.com_manage[port].send_state_finish = true;
+                unart_manage.com_manage[port].usart_send_state = true;
+                unart_manage.com_manage[port].usart_send_result = "";
                 return false;
             }
             string result;
             // wait_ack releases send_state_finish on every path, success, failure or timeout.
-            return unart_manage.com_manage[(int)port].wait_ack(out result);
+            return unart_manage.com_manage[port].wait_ack(out result);
         }
 
         //数据分解为byte
