@@ -40,8 +40,8 @@ namespace ZalviRo.wms.win
                 // The focused handle is a position in the filtered and sorted view, so the row is
                 // read from that view rather than from dt; otherwise sorting would select a
                 // different record.
-                DataView dataView = (DataView)GetGridViewFilteredAndSortedData(gridView1);//获取过滤后的数据源，但是值不改变！
-                DataRowView drv = (DataRowView)dataView[selectedRowIndex]; //获取选中的行对象
+                DataView dataView = GetGridViewFilteredAndSortedData(gridView1);//获取过滤后的数据源，但是值不改变！
+                DataRowView drv = dataView[selectedRowIndex]; //获取选中的行对象
                 deskCust = new WmsDeskCustomer(drv.Row);
                 return true;
             }

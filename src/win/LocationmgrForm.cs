@@ -256,7 +256,7 @@ namespace ZalviRo.wms.win
                 // Rows.Find below needs a primary key on the table; without this line it throws
                 // MissingPrimaryKeyException instead of returning null.
                 dt.PrimaryKey = new DataColumn[] { dt.Columns["ID"] };
-                gridControl1.DataSource = (DataView)dt.DefaultView;
+                gridControl1.DataSource = dt.DefaultView;
 
                 // Columns are rebuilt after every new DataSource because AutoPopulateColumns is
                 // off, so only the columns added there are shown.
@@ -391,7 +391,7 @@ namespace ZalviRo.wms.win
             
             // selectedRowIndex indexes the rows as the user sees them, after filtering and
             // sorting, not dt's own row order.
-            DataRowView drv = (DataRowView)GetGridViewFilteredAndSortedData(gridView1)[selectedRowIndex];
+            DataRowView drv = GetGridViewFilteredAndSortedData(gridView1)[selectedRowIndex];
             loc.getModel(drv.Row);
             return true;
         }

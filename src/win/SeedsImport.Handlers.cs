@@ -79,8 +79,8 @@ namespace ZalviRo.wms.win
             // points at the row as shown, not at dt.Rows order.
             if (selectedRowIndex >= 0 && dt.Rows.Count > selectedRowIndex)
             {
-                GridView view = (GridView)(gridView1);
-                DataRowView row = (DataRowView)this.GetGridViewFilteredAndSortedData(view)[selectedRowIndex];
+                GridView view = gridView1;
+                DataRowView row = this.GetGridViewFilteredAndSortedData(view)[selectedRowIndex];
                 wis.getModel(row.Row);
                 return true;
             }
@@ -680,8 +680,8 @@ namespace ZalviRo.wms.win
             }
             catch
             {
-                ((BaseEdit)this.txtPartion).SelectAll();
-                ((System.Windows.Forms.Control)this.txtPartion).Focus();
+                this.txtPartion.SelectAll();
+                this.txtPartion.Focus();
                 return;
             }//加载播种单
             int port = 4000;
@@ -711,8 +711,8 @@ namespace ZalviRo.wms.win
             else
             {
                 showInfoMsg(string.Format("播种单{0}不存在", seedsNo));
-                ((BaseEdit)(this.txtSeedNoNew)).SelectAll();
-                ((System.Windows.Forms.Control)(this.txtSeedNoNew)).Focus();
+                this.txtSeedNoNew.SelectAll();
+                this.txtSeedNoNew.Focus();
             }
 
         }
@@ -723,8 +723,8 @@ namespace ZalviRo.wms.win
             if (seedsNo == string.Empty)
             {
                 showErrorMsg("请输入分播单编号");
-                ((BaseEdit)(this.txtSeedNoNew)).SelectAll();
-                ((System.Windows.Forms.Control)(this.txtSeedNoNew)).Focus();
+                this.txtSeedNoNew.SelectAll();
+                this.txtSeedNoNew.Focus();
                 return false;
             }
 
