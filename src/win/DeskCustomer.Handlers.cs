@@ -409,19 +409,18 @@ namespace ZalviRo.wms.win
 
         private int getCustId(string custName)
         {
-            string temp = custName;
             if (custMap == null)
             {
                 custMap = new Dictionary<string, int>();
             }
-            if (custMap.ContainsKey(temp))
+            if (custMap.ContainsKey(custName))
             {
-                return custMap[temp];
+                return custMap[custName];
             }
             // Each new name takes the next number after custId and repeated names return their
             // first number. Starting from 0, "A", "B", "A" give 1, 2, 1.
             custId++;
-            custMap[temp] = custId;
+            custMap[custName] = custId;
             return custId;
         }
 

@@ -387,8 +387,7 @@ namespace ZalviRo.wms.win
 
         private bool validData()
         {            
-            bool isValid = dxValidationProvider1.Validate();
-            return isValid;
+            return dxValidationProvider1.Validate();
         }
         #endregion       
         private void btnSave_Click(object sender, EventArgs e)

@@ -79,8 +79,7 @@ namespace ZalviRo.wms.win
             // points at the row as shown, not at dt.Rows order.
             if (selectedRowIndex >= 0 && dt.Rows.Count > selectedRowIndex)
             {
-                GridView view = gridView1;
-                DataRowView row = this.GetGridViewFilteredAndSortedData(view)[selectedRowIndex];
+                DataRowView row = this.GetGridViewFilteredAndSortedData(gridView1)[selectedRowIndex];
                 wis.getModel(row.Row);
                 return true;
             }

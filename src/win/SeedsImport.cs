@@ -493,8 +493,7 @@ namespace ZalviRo.wms.win
 
         private bool validData()
         {
-            bool isValid = dxValidationProvider1.Validate();
-            return isValid;
+            return dxValidationProvider1.Validate();
         }
 
     }
