@@ -774,14 +774,14 @@ namespace ZalviRo.wms.win
         /// </summary>
         protected override void FillDataToDs(DataRow dr)
         {
-            string neodeNamecode = string.Empty;
+            string locationCode = string.Empty;
             string labelId = string.Empty;
-            string channel = string.Empty;
+            string position = string.Empty;
             string portId = string.Empty;
 
 
             if (dr["货位"].ToString().Trim() != string.Empty)
-                neodeNamecode = dr["货位"].ToString().Trim();
+                locationCode = dr["货位"].ToString().Trim();
 
             if (dr["标签ID"].ToString().Trim() != string.Empty)
                 labelId = dr["标签ID"].ToString().Trim();
@@ -789,39 +789,39 @@ namespace ZalviRo.wms.win
                 labelId = " ";
 
             if (dr["坐标"].ToString().Trim() != string.Empty)
-                channel = dr["坐标"].ToString().Trim();
+                position = dr["坐标"].ToString().Trim();
 
             if (dr["端口"].ToString().Trim() != string.Empty)
                 portId = dr["端口"].ToString().Trim();
 
             // Matching is against the stored locations, not only the page last loaded.
-            DataRow[] drNew = loc.getLocations(neodeNamecode).Select();
+            DataRow[] drStored = loc.getLocations(locationCode).Select();
 
-            if (drNew.Length == 0)//增加
+            if (drStored.Length == 0)//增加
             {
 
                 // A new location needs a location code, a label and a coordinate. The port is not
                 // checked here: an empty one stays 0.
-                if (neodeNamecode.Trim() != string.Empty
+                if (locationCode.Trim() != string.Empty
                     && labelId.Trim() != string.Empty
-                    && channel != string.Empty)
+                    && position != string.Empty)
                 {
                     ZalviRo.wms.Data.Model.Wmslocation mod = new wms.Data.Model.Wmslocation();
-                    mod.locationId = neodeNamecode;
+                    mod.locationId = locationCode;
                     mod.elabId = Convert.ToInt16(labelId);
-                    mod.elabAddress = Convert.ToInt16(channel);
+                    mod.elabAddress = Convert.ToInt16(position);
                     if (portId != string.Empty) mod.port = Convert.ToInt16(portId);
 
                     mod.Add();
                 }
             }
-            else if (drNew.Length > 0)//更新
+            else if (drStored.Length > 0)//更新
             {
                 // The existing row seeds the model, so only label, coordinate and port change on
                 // Update; an empty cell keeps the stored value.
-                ZalviRo.wms.Data.Model.Wmslocation mod = new wms.Data.Model.Wmslocation(drNew[0]);
+                ZalviRo.wms.Data.Model.Wmslocation mod = new wms.Data.Model.Wmslocation(drStored[0]);
                 if (labelId.Trim() != string.Empty) mod.elabId = Convert.ToInt16(labelId);
-                if (channel != string.Empty) mod.elabAddress = Convert.ToInt16(channel);
+                if (position != string.Empty) mod.elabAddress = Convert.ToInt16(position);
                 if (portId != string.Empty) mod.port = Convert.ToInt16(portId);
 
                 mod.Update();
