@@ -671,10 +671,10 @@ namespace ZalviRo.wms.win
                 // The zone id must parse as Int16. It is written to config only when it differs
                 // from the stored value.
                 partionId = Convert.ToInt16(this.txtPartion.Text);
-                if (!oDeskId.Equals(txtPartion.Text.Trim()))
+                if (!oPartionId.Equals(txtPartion.Text.Trim()))
                 {
                     WriteConfig("partionId", txtPartion.Text.Trim());
-                    oDeskId = txtPartion.Text.Trim();
+                    oPartionId = txtPartion.Text.Trim();
                 }
             }
             catch

@@ -47,7 +47,7 @@ namespace ZalviRo.wms.win
         private bool isNewLocationQuery = false;
         private List<int> selectedIds;
 
-        private String oDeskId = "";
+        private String oPartionId = "";
 
         private String seedsNo = string.Empty;
 
@@ -263,11 +263,11 @@ namespace ZalviRo.wms.win
 
         private void initialQueryInput()
         {
-            oDeskId = ConfigurationManager.AppSettings["partionId"];
-            if (!string.IsNullOrEmpty(oDeskId))
+            oPartionId = ConfigurationManager.AppSettings["partionId"];
+            if (!string.IsNullOrEmpty(oPartionId))
             {
-                txtPartion.Text = oDeskId;
-            }else oDeskId = "";
+                txtPartion.Text = oPartionId;
+            }else oPartionId = "";
         }
 
         private void initialPagerControls()
