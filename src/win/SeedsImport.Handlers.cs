@@ -464,14 +464,14 @@ namespace ZalviRo.wms.win
             string itemName = string.Empty;
             string operater = string.Empty;
             string llogs = string.Empty;
-            string ldesc = string.Empty;
+            string custName = string.Empty;
             string ltown = string.Empty;
             string unit = string.Empty;
             string spec = string.Empty;
             string barcode = string.Empty;
             int count = 0;
             if (dr["ID"].ToString().Trim() != string.Empty) ids = (dr["ID"].ToString()).Trim();
-            if (dr["门店名称"].ToString().Trim() != string.Empty) ldesc = (dr["门店名称"].ToString()).Trim();
+            if (dr["门店名称"].ToString().Trim() != string.Empty) custName = (dr["门店名称"].ToString()).Trim();
             if (dr["商品条码"].ToString().Trim() != string.Empty) barcode = (dr["商品条码"].ToString()).Trim();
             if (dr["商品名称"].ToString().Trim() != string.Empty) itemName = (dr["商品名称"].ToString()).Trim();
             if (dr["单位名称"].ToString().Trim() != string.Empty) unit = (dr["单位名称"].ToString()).Trim();
@@ -487,13 +487,13 @@ namespace ZalviRo.wms.win
                 catch
                 {
                     closeWaitForm();
-                    showErrorMsg(string.Format("门店{0}商品{1}的发货数量不正确，未导入", ldesc, barcode));
+                    showErrorMsg(string.Format("门店{0}商品{1}的发货数量不正确，未导入", custName, barcode));
                     return;
                 }
             }
             // Rows without a barcode or a store name are skipped with no message. A row with only
             // a zero quantity is still added.
-            if (barcode != string.Empty && ldesc != string.Empty)
+            if (barcode != string.Empty && custName != string.Empty)
             {
                 WmsImportSeeds imp = new WmsImportSeeds();
                 imp.itemName = itemName;
@@ -505,7 +505,7 @@ namespace ZalviRo.wms.win
                 // Imported lines start with the shipped quantity equal to the planned quantity.
                 // Adjusting actual shipped later changes only countOut.
                 imp.countOut = imp.count;
-                imp.custName = ldesc;
+                imp.custName = custName;
                 // The store address is the last two characters of the barcode, so a barcode ending
                 // in "...07" gives address 7. A barcode shorter than two characters or not ending
                 // in digits throws here, outside the try below.
@@ -519,7 +519,7 @@ namespace ZalviRo.wms.win
                 catch (Exception ex)
                 {
                     closeWaitForm();
-                    showErrorMsg(string.Format("门店{0}商品{1}导入失败：{2}", ldesc, barcode, ex.Message));
+                    showErrorMsg(string.Format("门店{0}商品{1}导入失败：{2}", custName, barcode, ex.Message));
                 }
 
             }
