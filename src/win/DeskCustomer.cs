@@ -174,8 +174,8 @@ namespace ZalviRo.wms.win
             // lookup in loadData rely on the ID field.
             idCol.Visible =false;
             gridView1.Columns.Add(idCol);
-            GridColumn deskId = new GridColumn() { Caption = "分播台ID", Visible = true, FieldName = "deskId", MaxWidth=80};          
-            GridColumn shelfCol = new GridColumn() { Caption = "店铺", Visible = true, FieldName = WmsDeskCustomer_base.fields.custName.ToString(), MaxWidth = 300 };
+            GridColumn deskIdCol = new GridColumn() { Caption = "分播台ID", Visible = true, FieldName = "deskId", MaxWidth=80};          
+            GridColumn custNameCol = new GridColumn() { Caption = "店铺", Visible = true, FieldName = WmsDeskCustomer_base.fields.custName.ToString(), MaxWidth = 300 };
             GridColumn colCidCol = new GridColumn() { Caption = "灯ID", Visible = true, FieldName = WmsDeskCustomer_base.fields.custid.ToString(), MaxWidth = 50 };
             GridColumn colParation = new GridColumn() { Caption = "线路", Visible = true, FieldName = WmsDeskCustomer_base.fields.partionName.ToString(), MaxWidth = 100 };
             GridColumn colNo = new GridColumn() { Caption = "配货序号", Visible = true, FieldName = WmsDeskCustomer_base.fields.portNo.ToString(), MaxWidth=80 };
@@ -186,9 +186,9 @@ namespace ZalviRo.wms.win
             // The order of Add calls sets the display order: partition, desk, route, shop, light,
             // slot, note.
             gridView1.Columns.Add(prationNo);
-            gridView1.Columns.Add(deskId);
+            gridView1.Columns.Add(deskIdCol);
             gridView1.Columns.Add(colParation);
-            gridView1.Columns.Add(shelfCol);
+            gridView1.Columns.Add(custNameCol);
             gridView1.Columns.Add(colCidCol);
             gridView1.Columns.Add(colNo);            
             gridView1.Columns.Add(memCol);
