@@ -1,6 +1,5 @@
 using System;
 using Model;
-using System.Security.Cryptography;
 using System.Data;
 using System.Collections.Generic;
 

@@ -1,5 +1,3 @@
-using System;
-
 namespace elelab
 {
     //每个打开的串口的控制器，按端口号索引

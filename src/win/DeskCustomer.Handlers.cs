@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 
 using ZalviRo.wms.Data.Model;
 using DevExpress.XtraBars;
 using ZalviRo.Utils;
-using ZalviRo.wms.Logical;
 using ZalviRo.wms.win.utils.print;
-using ZalviRo.wms.win.utils;
 
 namespace ZalviRo.wms.win
 {

@@ -1,24 +1,13 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using System.Windows.Forms;
 using ZalviRo.wms.Data.Model;
-using ZalviRo.wms.Logical;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
-using ZalviRo.wms.win;
-using DevExpress.XtraBars;
 using ZalviRo.Utils;
-using System.Data.SqlClient;
-using System.Media;
-using DevExpress.XtraEditors.ViewInfo;
 
 namespace ZalviRo.wms.win
 {

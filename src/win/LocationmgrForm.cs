@@ -2,16 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using ZalviRo.wms.Data.Model;
 
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using ZalviRo.Utils;
-using ZalviRo.Controls;
 using ZalviRo.wms.win.utils.print;
-using ZalviRo.wms.Data;
-using System.IO.Ports;
 
 namespace ZalviRo.wms.win
 {

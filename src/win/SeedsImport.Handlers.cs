@@ -1,18 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq;
-using System.Security.Cryptography;
 using System.Windows.Forms;
-using System.Drawing.Printing;
-using log4net;
-using ZalviRo.Controls.pager;
 using ZalviRo.Utils;
-using ZalviRo.wms.Logical;
 using ZalviRo.wms.Data.Model;
 using DevExpress.XtraBars;
-using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraBars.Docking2010;
 

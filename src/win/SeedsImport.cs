@@ -1,27 +1,14 @@
-using ZalviRo;
-using ZalviRo.Controls;
 using ZalviRo.Controls.pager;
 using ZalviRo.Utils;
-using ZalviRo.wms.Data;
 using ZalviRo.wms.Data.Model;
 using ZalviRo.wms.Logical;
-using DevExpress.Data;
-using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraLayout.Utils;
-using DevExpress.XtraSplashScreen;
 
-using log4net;
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
-using System.Drawing;
-using System.IO.Ports;
-using System.Windows.Forms;
 using System.Configuration;
 
 namespace ZalviRo.wms.win

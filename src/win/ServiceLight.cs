@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 using ZalviRo.wms.Data.Model;
 using ZalviRo.Utils;
-using ZalviRo;
 using log4net;
 using ZalviRo.wms.Logical;
 

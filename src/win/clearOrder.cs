@@ -1,7 +1,4 @@
 using System;
-using System.Resources;
-using System.Windows.Forms;
-using Microsoft.VisualBasic;
 
 namespace ZalviRo.wms.win
 {

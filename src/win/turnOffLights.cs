@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ServiceModel;
-using System.ServiceModel.Description;
-using System.Runtime.Serialization.Json;
 
 namespace ZalviRo.wms.win
 {
