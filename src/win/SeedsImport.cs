@@ -1,27 +1,14 @@
-using ZalviRo;
-using ZalviRo.Controls;
 using ZalviRo.Controls.pager;
 using ZalviRo.Utils;
-using ZalviRo.wms.Data;
 using ZalviRo.wms.Data.Model;
 using ZalviRo.wms.Logical;
-using DevExpress.Data;
-using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraLayout.Utils;
-using DevExpress.XtraSplashScreen;
 
-using log4net;
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
-using System.Drawing;
-using System.IO.Ports;
-using System.Windows.Forms;
 using System.Configuration;
 
 namespace ZalviRo.wms.win
@@ -47,7 +34,7 @@ namespace ZalviRo.wms.win
         private bool isNewLocationQuery = false;
         private List<int> selectedIds;
 
-        private String oDeskId = "";
+        private String oPartionId = "";
 
         private String seedsNo = string.Empty;
 
@@ -263,11 +250,11 @@ namespace ZalviRo.wms.win
 
         private void initialQueryInput()
         {
-            oDeskId = ConfigurationManager.AppSettings["partionId"];
-            if (!string.IsNullOrEmpty(oDeskId))
+            oPartionId = ConfigurationManager.AppSettings["partionId"];
+            if (!string.IsNullOrEmpty(oPartionId))
             {
-                txtPartion.Text = oDeskId;
-            }else oDeskId = "";
+                txtPartion.Text = oPartionId;
+            }else oPartionId = "";
         }
 
         private void initialPagerControls()
@@ -493,8 +480,7 @@ namespace ZalviRo.wms.win
 
         private bool validData()
         {
-            bool isValid = dxValidationProvider1.Validate();
-            return isValid;
+            return dxValidationProvider1.Validate();
         }
 
     }

@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 
 using ZalviRo.wms.Data.Model;
 using DevExpress.XtraBars;
 using ZalviRo.Utils;
-using ZalviRo.wms.Logical;
 using ZalviRo.wms.win.utils.print;
-using ZalviRo.wms.win.utils;
 
 namespace ZalviRo.wms.win
 {
@@ -40,8 +37,8 @@ namespace ZalviRo.wms.win
                 // The focused handle is a position in the filtered and sorted view, so the row is
                 // read from that view rather than from dt; otherwise sorting would select a
                 // different record.
-                DataView dataView = (DataView)GetGridViewFilteredAndSortedData(gridView1);//获取过滤后的数据源，但是值不改变！
-                DataRowView drv = (DataRowView)dataView[selectedRowIndex]; //获取选中的行对象
+                DataView dataView = GetGridViewFilteredAndSortedData(gridView1);//获取过滤后的数据源，但是值不改变！
+                DataRowView drv = dataView[selectedRowIndex]; //获取选中的行对象
                 deskCust = new WmsDeskCustomer(drv.Row);
                 return true;
             }
@@ -409,19 +406,18 @@ namespace ZalviRo.wms.win
 
         private int getCustId(string custName)
         {
-            string temp = custName;
             if (custMap == null)
             {
                 custMap = new Dictionary<string, int>();
             }
-            if (custMap.ContainsKey(temp))
+            if (custMap.ContainsKey(custName))
             {
-                return custMap[temp];
+                return custMap[custName];
             }
             // Each new name takes the next number after custId and repeated names return their
             // first number. Starting from 0, "A", "B", "A" give 1, 2, 1.
             custId++;
-            custMap[temp] = custId;
+            custMap[custName] = custId;
             return custId;
         }
 

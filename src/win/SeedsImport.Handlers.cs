@@ -1,18 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq;
-using System.Security.Cryptography;
 using System.Windows.Forms;
-using System.Drawing.Printing;
-using log4net;
-using ZalviRo.Controls.pager;
 using ZalviRo.Utils;
-using ZalviRo.wms.Logical;
 using ZalviRo.wms.Data.Model;
 using DevExpress.XtraBars;
-using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraBars.Docking2010;
 
@@ -79,8 +71,7 @@ namespace ZalviRo.wms.win
             // points at the row as shown, not at dt.Rows order.
             if (selectedRowIndex >= 0 && dt.Rows.Count > selectedRowIndex)
             {
-                GridView view = (GridView)(gridView1);
-                DataRowView row = (DataRowView)this.GetGridViewFilteredAndSortedData(view)[selectedRowIndex];
+                DataRowView row = this.GetGridViewFilteredAndSortedData(gridView1)[selectedRowIndex];
                 wis.getModel(row.Row);
                 return true;
             }
@@ -465,14 +456,14 @@ namespace ZalviRo.wms.win
             string itemName = string.Empty;
             string operater = string.Empty;
             string llogs = string.Empty;
-            string ldesc = string.Empty;
+            string custName = string.Empty;
             string ltown = string.Empty;
             string unit = string.Empty;
             string spec = string.Empty;
             string barcode = string.Empty;
             int count = 0;
             if (dr["ID"].ToString().Trim() != string.Empty) ids = (dr["ID"].ToString()).Trim();
-            if (dr["门店名称"].ToString().Trim() != string.Empty) ldesc = (dr["门店名称"].ToString()).Trim();
+            if (dr["门店名称"].ToString().Trim() != string.Empty) custName = (dr["门店名称"].ToString()).Trim();
             if (dr["商品条码"].ToString().Trim() != string.Empty) barcode = (dr["商品条码"].ToString()).Trim();
             if (dr["商品名称"].ToString().Trim() != string.Empty) itemName = (dr["商品名称"].ToString()).Trim();
             if (dr["单位名称"].ToString().Trim() != string.Empty) unit = (dr["单位名称"].ToString()).Trim();
@@ -488,13 +479,13 @@ namespace ZalviRo.wms.win
                 catch
                 {
                     closeWaitForm();
-                    showErrorMsg(string.Format("门店{0}商品{1}的发货数量不正确，未导入", ldesc, barcode));
+                    showErrorMsg(string.Format("门店{0}商品{1}的发货数量不正确，未导入", custName, barcode));
                     return;
                 }
             }
             // Rows without a barcode or a store name are skipped with no message. A row with only
             // a zero quantity is still added.
-            if (barcode != string.Empty && ldesc != string.Empty)
+            if (barcode != string.Empty && custName != string.Empty)
             {
                 WmsImportSeeds imp = new WmsImportSeeds();
                 imp.itemName = itemName;
@@ -506,7 +497,7 @@ namespace ZalviRo.wms.win
                 // Imported lines start with the shipped quantity equal to the planned quantity.
                 // Adjusting actual shipped later changes only countOut.
                 imp.countOut = imp.count;
-                imp.custName = ldesc;
+                imp.custName = custName;
                 // The store address is the last two characters of the barcode, so a barcode ending
                 // in "...07" gives address 7. A barcode shorter than two characters or not ending
                 // in digits throws here, outside the try below.
@@ -520,7 +511,7 @@ namespace ZalviRo.wms.win
                 catch (Exception ex)
                 {
                     closeWaitForm();
-                    showErrorMsg(string.Format("门店{0}商品{1}导入失败：{2}", ldesc, barcode, ex.Message));
+                    showErrorMsg(string.Format("门店{0}商品{1}导入失败：{2}", custName, barcode, ex.Message));
                 }
 
             }
@@ -672,16 +663,16 @@ namespace ZalviRo.wms.win
                 // The zone id must parse as Int16. It is written to config only when it differs
                 // from the stored value.
                 partionId = Convert.ToInt16(this.txtPartion.Text);
-                if (!oDeskId.Equals(txtPartion.Text.Trim()))
+                if (!oPartionId.Equals(txtPartion.Text.Trim()))
                 {
                     WriteConfig("partionId", txtPartion.Text.Trim());
-                    oDeskId = txtPartion.Text.Trim();
+                    oPartionId = txtPartion.Text.Trim();
                 }
             }
             catch
             {
-                ((BaseEdit)this.txtPartion).SelectAll();
-                ((System.Windows.Forms.Control)this.txtPartion).Focus();
+                this.txtPartion.SelectAll();
+                this.txtPartion.Focus();
                 return;
             }//加载播种单
             int port = 4000;
@@ -711,8 +702,8 @@ namespace ZalviRo.wms.win
             else
             {
                 showInfoMsg(string.Format("播种单{0}不存在", seedsNo));
-                ((BaseEdit)(this.txtSeedNoNew)).SelectAll();
-                ((System.Windows.Forms.Control)(this.txtSeedNoNew)).Focus();
+                this.txtSeedNoNew.SelectAll();
+                this.txtSeedNoNew.Focus();
             }
 
         }
@@ -723,8 +714,8 @@ namespace ZalviRo.wms.win
             if (seedsNo == string.Empty)
             {
                 showErrorMsg("请输入分播单编号");
-                ((BaseEdit)(this.txtSeedNoNew)).SelectAll();
-                ((System.Windows.Forms.Control)(this.txtSeedNoNew)).Focus();
+                this.txtSeedNoNew.SelectAll();
+                this.txtSeedNoNew.Focus();
                 return false;
             }
 
