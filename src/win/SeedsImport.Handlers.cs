@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using ZalviRo.Utils;
 using ZalviRo.wms.Data.Model;
 using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraBars.Docking2010;
 
@@ -671,8 +672,8 @@ namespace ZalviRo.wms.win
             }
             catch
             {
-                this.txtPartion.SelectAll();
-                this.txtPartion.Focus();
+                ((BaseEdit)this.txtPartion).SelectAll();
+                ((System.Windows.Forms.Control)this.txtPartion).Focus();
                 return;
             }//加载播种单
             int port = 4000;
@@ -702,8 +703,8 @@ namespace ZalviRo.wms.win
             else
             {
                 showInfoMsg(string.Format("播种单{0}不存在", seedsNo));
-                this.txtSeedNoNew.SelectAll();
-                this.txtSeedNoNew.Focus();
+                ((BaseEdit)(this.txtSeedNoNew)).SelectAll();
+                ((System.Windows.Forms.Control)(this.txtSeedNoNew)).Focus();
             }
 
         }
@@ -714,8 +715,8 @@ namespace ZalviRo.wms.win
             if (seedsNo == string.Empty)
             {
                 showErrorMsg("请输入分播单编号");
-                this.txtSeedNoNew.SelectAll();
-                this.txtSeedNoNew.Focus();
+                ((BaseEdit)(this.txtSeedNoNew)).SelectAll();
+                ((System.Windows.Forms.Control)(this.txtSeedNoNew)).Focus();
                 return false;
             }
 
